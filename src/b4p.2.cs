@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Text;
 
 using System.IO;
-using Microsoft.WindowsCE.Forms;
 using System.Windows.Forms;
 
 using Telnorel;

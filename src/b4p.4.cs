@@ -3,7 +3,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using Microsoft.WindowsCE.Forms;
 using Microsoft.Win32;
 
 

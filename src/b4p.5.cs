@@ -267,34 +267,34 @@ namespace Telnorel
                 htControls.Remove("__main_reg");
                 __main_reg = new Telnorel.Registry.Registry();
                 htControls.Add("__main_reg", __main_reg);
-                if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_reg))
+                if (!CEnhancedObject.htShemotAzamim.Contains(__main_reg))
                 {
-                    Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_reg, "__main_reg");
+                    CEnhancedObject.htShemotAzamim.Add(__main_reg, "__main_reg");
                 }
                 __main_reg.RootKey(2147483649u);
                 System.Windows.Forms.Cursor.Current = bool.Parse("true".ToLower(cul)) ? System.Windows.Forms.Cursors.WaitCursor : System.Windows.Forms.Cursors.Default;
                 htControls.Remove("__main_hard");
                 __main_hard = new System.Hardware();
                 htControls.Add("__main_hard", __main_hard);
-                if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_hard))
+                if (!CEnhancedObject.htShemotAzamim.Contains(__main_hard))
                 {
-                    Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_hard, "__main_hard");
+                    CEnhancedObject.htShemotAzamim.Add(__main_hard, "__main_hard");
                 }
                 htControls.Remove("__main_dz");
                 __main_dz = new dzHW.dzHW();
                 htControls.Add("__main_dz", __main_dz);
-                if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_dz))
+                if (!CEnhancedObject.htShemotAzamim.Contains(__main_dz))
                 {
-                    Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_dz, "__main_dz");
+                    CEnhancedObject.htShemotAzamim.Add(__main_dz, "__main_dz");
                 }
                 htControls.Remove("__main_web");
                 // The browser fills the screen below a 20-pixel top bar and leaves 52 pixels at
                 // the bottom. For example, a 320-pixel-high screen gives a 248-pixel-high browser.
-                __main_web = new WebBrowser.WebBrowser(Telnorel.CEnhancedObject.GetControlStringOrRef("main", "frmForecast"), 0, 20, (int)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width, (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52 - 20));
+                __main_web = new WebBrowser.WebBrowser(CEnhancedObject.GetControlStringOrRef("main", "frmForecast"), 0, 20, (int)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width, (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52 - 20));
                 htControls.Add("__main_web", __main_web);
-                if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_web))
+                if (!CEnhancedObject.htShemotAzamim.Contains(__main_web))
                 {
-                    Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_web, "__main_web");
+                    CEnhancedObject.htShemotAzamim.Add(__main_web, "__main_web");
                 }
                 // The tray icon, notification and icon list are created only on the handheld
                 // build. Elsewhere the backlight and minimise menus are disabled, because their
@@ -305,26 +305,26 @@ namespace Telnorel
                     htControls.Remove("__main_ni");
                     __main_ni = new NotifyIconNS.NotifyIcon();
                     htControls.Add("__main_ni", __main_ni);
-                    if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_ni))
+                    if (!CEnhancedObject.htShemotAzamim.Contains(__main_ni))
                     {
-                        Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_ni, "__main_ni");
+                        CEnhancedObject.htShemotAzamim.Add(__main_ni, "__main_ni");
                     }
-                    __main_ni.Click += new System.EventHandler(Telnorel.CEnhancedObject.MetapelEruim);
+                    __main_ni.Click += new System.EventHandler(CEnhancedObject.MetapelEruim);
                     __main_ni.Add();
                     var__main_browser = "\\windows\\iexplore.exe";
                     htControls.Remove("__main_notifier");
                     __main_notifier = new ControlsExDevice.Notification();
                     htControls.Add("__main_notifier", __main_notifier);
-                    if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_notifier))
+                    if (!CEnhancedObject.htShemotAzamim.Contains(__main_notifier))
                     {
-                        Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_notifier, "__main_notifier");
+                        CEnhancedObject.htShemotAzamim.Add(__main_notifier, "__main_notifier");
                     }
                     htControls.Remove("__main_iconlist");
                     __main_iconlist = new ControlsExDevice.IconList();
                     htControls.Add("__main_iconlist", __main_iconlist);
-                    if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_iconlist))
+                    if (!CEnhancedObject.htShemotAzamim.Contains(__main_iconlist))
                     {
-                        Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_iconlist, "__main_iconlist");
+                        CEnhancedObject.htShemotAzamim.Add(__main_iconlist, "__main_iconlist");
                     }
                     // The icon file is opened with OpenOrCreate, so a missing file is created
                     // empty rather than failing. The icon list receives its content before the
@@ -585,9 +585,9 @@ namespace Telnorel
                 htControls.Remove("__main_bin");
                 __main_bin = new BinaryFile.BinaryFile((System.IO.Stream)htStreams["_main_p1"], bool.Parse("true".ToLower(cul)));
                 htControls.Add("__main_bin", __main_bin);
-                if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_bin))
+                if (!CEnhancedObject.htShemotAzamim.Contains(__main_bin))
                 {
-                    Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_bin, "__main_bin");
+                    CEnhancedObject.htShemotAzamim.Add(__main_bin, "__main_bin");
                 }
                 ((string[])var__main_digfont)[0] = __main_bin.ReadInt32().ToString(cul);
                 ((string[])var__main_digfont)[1] = __main_bin.ReadInt32().ToString(cul);
@@ -615,9 +615,9 @@ namespace Telnorel
                 htControls.Remove("__main_bin");
                 __main_bin = new BinaryFile.BinaryFile((System.IO.Stream)htStreams["_main_p1"], bool.Parse("true".ToLower(cul)));
                 htControls.Add("__main_bin", __main_bin);
-                if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_bin))
+                if (!CEnhancedObject.htShemotAzamim.Contains(__main_bin))
                 {
-                    Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_bin, "__main_bin");
+                    CEnhancedObject.htShemotAzamim.Add(__main_bin, "__main_bin");
                 }
                 // The meter file has the same four-Int32 header, which is skipped. Exactly 17
                 // images (0 to 16) are then read.
@@ -643,9 +643,9 @@ namespace Telnorel
                 htControls.Remove("__main_bin");
                 __main_bin = new BinaryFile.BinaryFile((System.IO.Stream)htStreams["_main_p1"], bool.Parse("true".ToLower(cul)));
                 htControls.Add("__main_bin", __main_bin);
-                if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_bin))
+                if (!CEnhancedObject.htShemotAzamim.Contains(__main_bin))
                 {
-                    Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_bin, "__main_bin");
+                    CEnhancedObject.htShemotAzamim.Add(__main_bin, "__main_bin");
                 }
                 var__main_t = "0";
                 var__main_l = 29;
@@ -701,16 +701,16 @@ namespace Telnorel
                     htControls.Remove("__main_response");
                     __main_response = new HTTP.WebResponse();
                     htControls.Add("__main_response", __main_response);
-                    if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_response))
+                    if (!CEnhancedObject.htShemotAzamim.Contains(__main_response))
                     {
-                        Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_response, "__main_response");
+                        CEnhancedObject.htShemotAzamim.Add(__main_response, "__main_response");
                     }
                     htControls.Remove("__main_request");
                     __main_request = new HTTP.WebRequest("http://ip-address.domaintools.com/myip.xml");
                     htControls.Add("__main_request", __main_request);
-                    if (!Telnorel.CEnhancedObject.htShemotAzamim.Contains(__main_request))
+                    if (!CEnhancedObject.htShemotAzamim.Contains(__main_request))
                     {
-                        Telnorel.CEnhancedObject.htShemotAzamim.Add(__main_request, "__main_request");
+                        CEnhancedObject.htShemotAzamim.Add(__main_request, "__main_request");
                     }
                     // A successful response sets var__main_online to "true", and any exception
                     // from here on is handled by the single retry above.

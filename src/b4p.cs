@@ -24,6 +24,7 @@ namespace Telnorel {
 		public CaseInsensitiveComparer caseNotCompare;
 		public System.Collections.Comparer caseCompare;
 		public Telnorel.CCompareNumbers numbersCompare;
+		public System.Globalization.CultureInfo cul = System.Globalization.CultureInfo.InvariantCulture;
 
 		public ASCIIEncoding ae = new ASCIIEncoding();
 		public bool quitFlag = false;
@@ -206,8 +207,8 @@ namespace Telnorel {
 		//Runtime Vars
 		private object var__main_zti;
 		private object var__main_digfont;
-		private object var__main_digcolor;
-		private object var__main_d;
+		private string[] var__main_digcolor;
+		private string[,] var__main_d;
 		private object var__main_buffer;
 		//runtime error object
 		private int err__main_parseforecast;
@@ -235,12 +236,12 @@ namespace Telnorel {
 				tdRunning = System.Threading.Thread.CurrentThread;
 				b4pdir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
 				cPPC = "true";
-				// A CodeBase that starts with "file:\" has that six-character prefix removed so
-				// b4pdir is a plain path. cPPC stays "true" when the prefix is absent, and it
-				// becomes "false" only when the prefix is present and the platform is not Windows
-				// CE.
-				if (b4pdir.StartsWith("file:\\")) {
-					b4pdir = b4pdir.Remove(0, 6);
+				// A CodeBase that starts with "file:\" (Windows) or "file:/" (Mono) has the "file:"
+				// scheme removed so b4pdir is a plain path. cPPC stays "true" when the prefix is
+				// absent, and it becomes "false" only when the prefix is present and the platform
+				// is not Windows CE.
+				if (b4pdir.StartsWith("file:")) {
+					b4pdir = b4pdir.Remove(0, b4pdir.StartsWith("file:\\") ? 6 : 5);
 					if (System.Environment.OSVersion.Platform != PlatformID.WinCE) {
 						cPPC = "false";
 					}
