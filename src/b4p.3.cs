@@ -273,9 +273,9 @@ namespace Telnorel
 			{
 				var__main_img_current = "current.gif";
 			}
-			if (File.Exists(Path.Combine(b4pdir, "Satellite.gif")).ToString(cul).ToLower(cul) == "true")
+			if (File.Exists(Path.Combine(b4pdir, "satellite.gif")).ToString(cul).ToLower(cul) == "true")
 			{
-				__main_imgsatellite.MyBitmap = (Other.GetBitmapFromString("Satellite.gif"));
+				__main_imgsatellite.MyBitmap = (Other.GetBitmapFromString("satellite.gif"));
 			}
 			return "";
 			#endregion

@@ -442,7 +442,7 @@ try {
 // nothing.
 if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "satellite.gif"))
 		.ToString(cul).ToLower(cul).ToLower(cul) == "true") {
-__main_imgsatellite.MyBitmap = Other.GetBitmapFromString("Satellite.gif");
+__main_imgsatellite.MyBitmap = Other.GetBitmapFromString("satellite.gif");
 ((System.Windows.Forms.Control)(__main_imgsatellite)).Visible = 
 																		bool.Parse( "true".ToLower(cul));
 }

@@ -183,6 +183,9 @@ namespace Telnorel
                     var__main_l = var__main_l.Replace(" ", "_");
                     var__main_u = "/US/";
                 }
+                // The previous url is kept, as in __main_imgbuttfindok_click, so that a station
+                // that is not found leaves the last one current.
+                var__main_prev_url = var__main_url;
                 var__main_url = "http://i.wund.com" + var__main_u + var__main_l + ".html";
                 ((Control)__main_panwealoc).Visible = bool.Parse("false".ToLower(cul));
                 // Hiding the panel and pumping events lets the form repaint before the blocking

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
@@ -19,6 +21,20 @@ public class Run
 {
 	public static readonly string Dir = Path.GetDirectoryName(typeof(b4p).Assembly.Location);
 	static readonly string Stations = File.ReadAllText(Path.Combine(Dir, "weather.csv"));
+	public static readonly StandIn.Server Server = new StandIn.Server(0).Start();
+	static Run() { Online(); }
+
+	// The program reaches the stand-in server as its HTTP proxy.
+	public static void Online() { WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", Server.Port); }
+
+	// A proxy port on which nothing listens: every download fails as with no network.
+	public static void Offline()
+	{
+		TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+		closed.Start();
+		WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)closed.LocalEndpoint).Port);
+		closed.Stop();
+	}
 	public b4p Program;
 	public List<string> Messages = new List<string>();
 	public DialogResult Answer = DialogResult.Yes;
@@ -91,6 +107,27 @@ public class Run
 		object control = Program.htControls["__main_" + name];
 		if (control is MenuItem) ((MenuItem)control).PerformClick();
 		else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+	}
+
+	public void Tick(string name)
+	{
+		typeof(System.Windows.Forms.Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.htControls["__main_" + name], new object[] { EventArgs.Empty });
+	}
+
+	// Types a key into a text box; true when the program dropped it.
+	public bool Key(string name, char key)
+	{
+		KeyPressEventArgs press = new KeyPressEventArgs(key);
+		typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.htControls["__main_" + name], new object[] { press });
+		return press.Handled;
+	}
+
+	// Chooses a station in the Settings panel and selects it.
+	public void Select(string station)
+	{
+		ComboBox combo = Get<ComboBox>("cmbweather");
+		combo.SelectedIndex = combo.Items.IndexOf(station);
+		Click("buttcodeselect");
 	}
 
 	public void Set(string field, object value)
