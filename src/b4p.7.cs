@@ -2163,6 +2163,19 @@ namespace Telnorel
 			
 			htControls.Add("__main_mnuabout", __main_mnuabout);
 // 
+// Update: Menu
+//
+			__main_mnuupdate = new CEnhancedMenu(this);
+
+			__main_mnuupdate.name = "__main_mnuupdate";
+			__main_mnuupdate.Text = "Check for &Update";
+			__main_mnuupdate.Enabled = true;
+			__main_mnuupdate.Checked = false;
+			__main_mnuupdate.AddToObject("__main_mnufile");
+			__main_mnuupdate.AddEvents();
+			
+			htControls.Add("__main_mnuupdate", __main_mnuupdate);
+// 
 // sep2: Menu
 //
 			__main_mnusep2 = new CEnhancedMenu(this);

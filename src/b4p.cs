@@ -174,6 +174,7 @@ namespace Telnorel {
 		private CEnhancedLabel __main_labtop;
 		private CEnhancedMenu __main_mnufile;
 		private CEnhancedMenu __main_mnuabout;
+		private CEnhancedMenu __main_mnuupdate;
 		private CEnhancedMenu __main_mnusep2;
 		private CEnhancedMenu __main_mnuchange;
 		private CEnhancedMenu __main_mnusep1;

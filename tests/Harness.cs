@@ -109,6 +109,12 @@ public class Run
 		else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
 	}
 
+	// A tap on a form at (x, y).
+	public void Tap(string name, int x, int y)
+	{
+		typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.htControls["__main_" + name], new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+	}
+
 	public void Tick(string name)
 	{
 		typeof(System.Windows.Forms.Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.htControls["__main_" + name], new object[] { EventArgs.Empty });
