@@ -321,7 +321,6 @@ namespace Telnorel.EnhancedControls
 			this.name = name;
 			events = new Events(program);
 			dataTable = new DataTable(name);
-			DataSource = dataTable;
 		}
 		public void LoadCSV(string file, char separator, bool headers, bool createColumns)
 		{
@@ -329,8 +328,8 @@ namespace Telnorel.EnhancedControls
 			int first = headers ? 1 : 0;
 			if (createColumns)
 			{
-				dataTable.Clear();
-				dataTable.Columns.Clear();
+				dataTable = new DataTable(name);
+				DataSource = dataTable;
 				TableStyles.Clear();
 				DataGridTableStyle style = new DataGridTableStyle();
 				style.MappingName = dataTable.TableName;
