@@ -95,8 +95,10 @@ namespace Telnorel.EnhancedControls
 		{
 			PaintLayers(e.Graphics, 0, 0);
 		}
+		// Once the program is ending no form is shown.
 		public void show()
 		{
+			if (program.quitFlag) return;
 			if (program.shownForm == null) program.shownForm = program.mainForm = this;
 			ClientSize = back.Size;
 			Show();

@@ -58,20 +58,22 @@ public class Run
 		{
 			b4p program = (b4p)FormatterServices.GetUninitializedObject(typeof(b4p));
 			run.Program = program;
+			System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+			answer.Tick += delegate { run.AnswerMessages(); };
+			answer.Start();
 			EventHandler idle = null;
 			idle = delegate
 			{
+				if (Application.OpenForms.Cast<Form>().Any(f => !(f is CEnhancedForm))) return;
 				Application.Idle -= idle;
-				System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
-				answer.Tick += delegate { run.AnswerMessages(); };
-				answer.Start();
 				try { job(run); } catch (Exception ex) { failure = ex; }
-				answer.Stop();
 				program.CloseProgram();
 				Application.ExitThread();
 			};
 			Application.Idle += idle;
 			typeof(b4p).GetConstructor(new[] { typeof(string[]) }).Invoke(program, new object[] { new string[0] });
+			answer.Stop();
+			Application.Idle -= idle;
 		});
 		TextWriter console = Console.Out;
 		Console.SetOut(run.output);
