@@ -19,7 +19,7 @@ namespace Telnorel.EnhancedControls
 	}
 
 	// Runs the sub of an event: <name>_<event> in htSubs, or the sub AddRunTimeEvent named for it.
-	public class Events
+	internal class Events
 	{
 		b4p program;
 		Hashtable renamed = new Hashtable();
