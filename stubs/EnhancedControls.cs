@@ -64,6 +64,18 @@ namespace Telnorel.EnhancedControls
 				foreGraphics.Clear(program.transColor);
 			}
 		}
+		// Setting the colour erases the background layer to it.
+		public override Color BackColor
+		{
+			get { return base.BackColor; }
+			set
+			{
+				base.BackColor = value;
+				if (graphics == null) return;
+				graphics.Clear(value);
+				Invalidate(true);
+			}
+		}
 		public void drawImage(Graphics g, Image image, int x, int y)
 		{
 			g.DrawImage(image, x, y, image.Width, image.Height);
@@ -160,7 +172,7 @@ namespace Telnorel.EnhancedControls
 			if (bitmap != null && imageMode == "cStretchImage") e.Graphics.DrawImage(bitmap, ClientRectangle);
 			else if (bitmap != null && imageMode == "cCenterImage") e.Graphics.DrawImage(bitmap, (Width - bitmap.Width) / 2, (Height - bitmap.Height) / 2, bitmap.Width, bitmap.Height);
 			else if (bitmap != null) e.Graphics.DrawImage(bitmap, 0, 0, bitmap.Width, bitmap.Height);
-			TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+			TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
 		}
 		public void AddEvents() { Click += delegate { events.Raise(name + "_click"); }; }
 		public void AddRunTimeEvent(string eventName, string subName) { events.Add(name + "_" + eventName, subName); }
