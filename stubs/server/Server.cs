@@ -3,7 +3,8 @@
 // address look-up. It listens on 127.0.0.1 at the port its command line gives and is reached as
 // the program's HTTP proxy, so it answers absolute URLs by host and path. Station pages are made
 // from stations.txt beside it (observations in US units; it works out the metric ones, the times
-// and the METAR report); images are blank placeholders; anything else is 404.
+// and the METAR report); the address look-up finds the caller's ISP and country in addresses.txt
+// beside it; images are blank placeholders; anything else is 404.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -23,7 +24,7 @@ namespace StandIn
 		static readonly string[] Winds = { "North", "NNE", "NE", "ENE", "East", "ESE", "SE", "SSE", "South", "SSW", "SW", "WSW", "West", "WNW", "NW", "NNW" };
 		static readonly string[] SpaceImages = { "www.swpc.noaa.gov/SWN/sw_dials.gif", "sohowww.nascom.nasa.gov/data/realtime/mdi_igr/512/latest.jpg", "sohowww.nascom.nasa.gov/data/realtime/eit_304/256/latest.gif", "www.swpc.noaa.gov/pmap/gif/pmapNst.gif", "www.sec.noaa.gov/pmap/gif/pmapSst.gif" };
 		TcpListener listener;
-		string[][] stations;
+		string[][] stations, addresses;
 
 		public static void Main(string[] args)
 		{
@@ -34,10 +35,17 @@ namespace StandIn
 
 		public Server(int port)
 		{
-			string data = Path.Combine(Path.GetDirectoryName(typeof(Server).Assembly.Location), "stations.txt");
-			stations = File.ReadAllLines(data).Skip(1).Where(line => line != "").Select(line => line.Split('|')).ToArray();
+			stations = Table("stations.txt");
+			addresses = Table("addresses.txt");
 			listener = new TcpListener(IPAddress.Loopback, port);
 			listener.Start();
+		}
+
+		// The rows of a table beside the server, after its heading line.
+		static string[][] Table(string name)
+		{
+			string data = Path.Combine(Path.GetDirectoryName(typeof(Server).Assembly.Location), name);
+			return File.ReadAllLines(data).Skip(1).Where(line => line != "").Select(line => line.Split('|')).ToArray();
 		}
 
 		public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
@@ -179,12 +187,19 @@ namespace StandIn
 			return (celsius < 0 ? "M" : "") + Math.Abs(celsius).ToString("00", En);
 		}
 
-		static string MyIp(IPEndPoint caller, string protocol)
+		string MyIp(IPEndPoint caller, string protocol)
 		{
+			uint at = Number(caller.Address.ToString());
+			string[] owner = addresses.FirstOrDefault(a => Number(a[0]) <= at && at <= Number(a[1])) ?? new[] { "", "", "", "" };
 			string host;
 			try { host = Dns.GetHostEntry(caller.Address).HostName; }
 			catch (Exception) { host = caller.Address.ToString(); }
-			return "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<dnstools>\n<ip_address>" + caller.Address + "</ip_address>\n<hostname>" + host + "</hostname>\n<remote_port>" + caller.Port + "</remote_port>\n<protocol>" + protocol + "</protocol>\n</dnstools>\n";
+			return "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<dnstools>\n<ip_address>" + caller.Address + "</ip_address>\n<hostname>" + host + "</hostname>\n<remote_port>" + caller.Port + "</remote_port>\n<protocol>" + protocol + "</protocol>\n<isp>" + owner[2] + "</isp>\n<country>" + owner[3] + "</country>\n</dnstools>\n";
+		}
+
+		static uint Number(string address)
+		{
+			return BitConverter.ToUInt32(IPAddress.Parse(address).GetAddressBytes().Reverse().ToArray(), 0);
 		}
 
 		static byte[] Image(int width, int height)
