@@ -76,6 +76,7 @@ public class HandheldTests
 			Assert.Equal("true", r.Field("var__main_online"));
 			Notification notifier = (Notification)r.Program.htControls["__main_notifier"];
 			Assert.True(notifier.Visible);
+			Assert.Equal("Loopback, Reserved", notifier.Caption);
 			Assert.Matches("^<b>IP Address: 127.0.0.1</b><br /><hr noshade='noshade' size='1' />Hostname: [^<]+<br />Remote port: \\d+<br />Protocol: HTTP/1.1$", notifier.Text);
 			r.Click("imgbuttconnect");
 			Assert.False(notifier.Visible);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -146,6 +147,20 @@ public class Run
 	public object Field(string field)
 	{
 		return typeof(b4p).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Program);
+	}
+
+	// The lit pixels (a colour component of 64 or more) of an area of what a control shows: a form its
+	// two layers, another control itself.
+	public static int Ink(Control control, Rectangle area)
+	{
+		Bitmap shown = new Bitmap(control.ClientSize.Width, control.ClientSize.Height);
+		if (control is CEnhancedForm) ((CEnhancedForm)control).PaintLayers(Graphics.FromImage(shown), 0, 0);
+		else control.DrawToBitmap(shown, new Rectangle(Point.Empty, shown.Size));
+		return Enumerable.Range(area.Left, area.Width).Sum(x => Enumerable.Range(area.Top, area.Height).Count(y =>
+		{
+			Color c = shown.GetPixel(x, y);
+			return Math.Max(c.R, Math.Max(c.G, c.B)) >= 64;
+		}));
 	}
 
 	// Lets queued messages (paints, closes) run.

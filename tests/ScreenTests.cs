@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -86,6 +87,10 @@ public class ScreenTests
 		{
 			r.Click("mnulightning");
 			Assert.True(r.Get<Form>("frmlightning").Visible);
+			Control header = r.Get<Control>("imagebutton115");
+			int shown = Run.Ink(header, header.ClientRectangle);
+			header.Text = header.Text.Replace("&", "");
+			Assert.True(shown > Run.Ink(header, header.ClientRectangle));
 			r.Click("buttlightstart");
 			Assert.True(r.Get<System.Windows.Forms.Timer>("timerlightning").Enabled);
 			Thread.Sleep(300);
@@ -122,6 +127,8 @@ public class ScreenTests
 			Assert.Equal(17, r.Get<ArrayList>("ilmeter").Count);
 			Assert.Equal(30, r.Get<ArrayList>("ilphase").Count);
 			Assert.Equal("New York, New York", Text(r, "imgbuttstation"));
+			Assert.True(Run.Ink(r.Get<Form>("frmscales"), new Rectangle(20, 152, 32, 24)) > 0);
+			Assert.True(Run.Ink(r.Get<Form>("frmscales"), new Rectangle(65, 213, 34, 17)) > 0);
 			Assert.Equal(Text(r, "labdate").Substring(7), Text(r, "imgbuttupdate"));
 			Assert.True(r.Get<System.Windows.Forms.Timer>("timertemp").Enabled);
 			r.Tap("frmscales", 100, 50);
@@ -153,6 +160,11 @@ public class ScreenTests
 			Assert.True(r.Get<Form>("frmspace").Visible);
 			Assert.True(File.Exists(Path.Combine(Run.Dir, "solarwind.gif")));
 			Assert.Equal("Solar Wind", Text(r, "imgbuttspace"));
+			Rectangle image = new Rectangle(70, 70, 90, 90);
+			Assert.True(Run.Ink(r.Get<Form>("frmspace"), image) > 0);
+			r.Click("imgbuttnext");
+			Assert.Equal(0, Run.Ink(r.Get<Form>("frmspace"), image));
+			r.Click("imgbuttprev");
 			string[] captions = { "Sun Spots", "Sun Photosphere (UV)", "Auroral Activity NH", "Auroral Activity SH", "Auroral Activity SH" };
 			foreach (string caption in captions)
 			{
