@@ -71,7 +71,6 @@ namespace Telnorel.EnhancedControls
 			set
 			{
 				base.BackColor = value;
-				if (graphics == null) return;
 				graphics.Clear(value);
 				Invalidate(true);
 			}
