@@ -453,6 +453,11 @@ namespace Telnorel
 				if (err__main_getimage == 2)
 				{
 					err__main_getimage = 0;
+					__main_response.Close();
+					// The key is freed before Close, which can fail again on a full disk.
+					IStream __main_c1 = (IStream)htStreams["_main_c1"];
+					htStreams.Remove("_main_c1");
+					if (__main_c1 != null) __main_c1.Close();
 					goto errorlabel__main_getimage3;
 				}
 			}
@@ -485,7 +490,7 @@ namespace Telnorel
 			}
 			// From here a failure is treated as a file problem rather than a network problem.
 			__main_stage = 2;
-			htStreams.Add("_main_c1", new CStreamRandom(Path.Combine(b4pdir, var__main_f), FileMode.OpenOrCreate, FileAccess.ReadWrite));
+			htStreams.Add("_main_c1", new CStreamRandom(Path.Combine(b4pdir, var__main_f), FileMode.Create, FileAccess.ReadWrite));
 			htControls.Remove("__main_writer");
 			__main_writer = new BinaryFile.BinaryFile((System.IO.Stream)htStreams["_main_c1"], Convert.ToBoolean("false".ToLower(cul), cul));
 			htControls.Add("__main_writer", __main_writer);

@@ -156,9 +156,11 @@ public class ScreenTests
 	{
 		Run.Start(r =>
 		{
+			string solarWind = Path.Combine(Run.Dir, "solarwind.gif"), auroraSouth = Path.Combine(Run.Dir, "aurora-s.gif");
+			File.WriteAllBytes(solarWind, new byte[50000]);
 			r.Click("mnuspace");
 			Assert.True(r.Get<Form>("frmspace").Visible);
-			Assert.True(File.Exists(Path.Combine(Run.Dir, "solarwind.gif")));
+			Assert.True(new FileInfo(solarWind).Length < 50000);
 			Assert.Equal("Solar Wind", Text(r, "imgbuttspace"));
 			Rectangle image = new Rectangle(70, 70, 90, 90);
 			Assert.True(Run.Ink(r.Get<Form>("frmspace"), image) > 0);
@@ -173,11 +175,17 @@ public class ScreenTests
 			}
 			Assert.Equal("4", r.Field("var__main_space"));
 			r.Click("imgbuttrenew");
-			Assert.True(File.Exists(Path.Combine(Run.Dir, "aurora-s.gif")));
+			Assert.True(File.Exists(auroraSouth));
 			for (int i = 0; i < 5; i++) r.Click("imgbuttprev");
 			Assert.Equal("0", r.Field("var__main_space"));
 			Assert.Equal("Solar Wind", Text(r, "imgbuttspace"));
 			r.NoErrors();
+			// A download that breaks off leaves nothing in the way of the next one.
+			Run.Dropping();
+			try { r.Click("imgbuttrenew"); }
+			finally { Run.Online(); }
+			r.Click("imgbuttrenew");
+			Assert.Equal(File.ReadAllBytes(auroraSouth), File.ReadAllBytes(solarWind));
 		});
 	}
 
