@@ -102,7 +102,7 @@ public partial class b4p
 				}
 				if (var__main_english.ToLower(cul) == "true")
 				{
-					value = var__main_d[2,1];
+					value = var__main_d[1,1];
 					if (Other.IsNumber(value ?? "").ToLower(cul) == "true")
 					{
 						__main_printdigital("20", "152", ((int)Math.Round(Math.Abs(ParseOrZero(var__main_d[1,1])), 0)).ToString("d2", cul), var__main_digcolor[8] ?? "", "FrmScales");
