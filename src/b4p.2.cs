@@ -293,6 +293,10 @@ public partial class b4p
 					if (err__main_parseforecast == 1)
 					{
 						err__main_parseforecast = 0;
+						// The key is freed before Close, which can fail again on a full disk.
+						IStream c1 = (IStream)htStreams[(object)"_main_c1"];
+						htStreams.Remove((object)"_main_c1");
+						if (c1 != null) c1.Close();
 						MessageBox.Show("Could not retrieve forecast data.", " Tenki", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 						return "";
 					}

@@ -36,23 +36,6 @@ public class Run
 		WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)closed.LocalEndpoint).Port);
 		closed.Stop();
 	}
-	// A proxy that sends the head and first chunk of a longer body, then drops the connection.
-	public static void Dropping()
-	{
-		TcpListener dropping = new TcpListener(IPAddress.Loopback, 0);
-		dropping.Start();
-		new Thread(() =>
-		{
-			while (true) using (TcpClient client = dropping.AcceptTcpClient())
-			{
-				StreamReader request = new StreamReader(client.GetStream());
-				while (request.ReadLine() != "") { }
-				byte[] head = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked\r\n\r\n6\r\nGIF89a\r\n");
-				client.GetStream().Write(head, 0, head.Length);
-			}
-		}) { IsBackground = true }.Start();
-		WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)dropping.LocalEndpoint).Port);
-	}
 	public b4p Program;
 	public List<string> Messages = new List<string>();
 	public DialogResult Answer = DialogResult.Yes;

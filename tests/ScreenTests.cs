@@ -180,10 +180,11 @@ public class ScreenTests
 			Assert.Equal("0", r.Field("var__main_space"));
 			Assert.Equal("Solar Wind", Text(r, "imgbuttspace"));
 			r.NoErrors();
-			// A download that breaks off leaves nothing in the way of the next one.
-			Run.Dropping();
-			try { r.Click("imgbuttrenew"); }
-			finally { Run.Online(); }
+			// An image that a full disk refuses leaves nothing in the way of the next download.
+			File.Delete(solarWind);
+			System.Diagnostics.Process.Start("ln", "-s /dev/full " + solarWind).WaitForExit();
+			r.Sub("getimage", "http://www.swpc.noaa.gov/SWN/sw_dials.gif", "solarwind.gif");
+			File.Delete(solarWind);
 			r.Click("imgbuttrenew");
 			Assert.Equal(File.ReadAllBytes(auroraSouth), File.ReadAllBytes(solarWind));
 		});

@@ -90,6 +90,14 @@ public class WeatherTests
 			Assert.Contains("font-size:2pt", browser.Text);
 			Assert.Contains("width=\"25\" height=\"25\"", browser.Text);
 			Assert.Contains("cellpadding=\"3\"", browser.Text);
+			// A forecast that a full disk refuses leaves nothing in the way of the next download.
+			System.IO.File.Delete(Path.Combine(Run.Dir, "forecast.htm"));
+			System.Diagnostics.Process.Start("ln", "-s /dev/full " + Path.Combine(Run.Dir, "forecast.htm")).WaitForExit();
+			r.Sub("parsedata");
+			Assert.Equal("Could not retrieve forecast data.", r.Messages.Last());
+			System.IO.File.Delete(Path.Combine(Run.Dir, "forecast.htm"));
+			r.Click("imgbuttcurrent");
+			Assert.NotEqual(0, new FileInfo(Path.Combine(Run.Dir, "current.gif")).Length);
 		});
 	}
 
