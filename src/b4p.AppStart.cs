@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using ControlsExDevice;
 
 namespace Telnorel
 {
@@ -85,13 +84,13 @@ namespace Telnorel
                 // The line order below is the file format that __main_loadinifile reads back.
                 // Reordering, adding or removing a line shifts every later setting.
                 htStreams.Add("_main_x1", new Telnorel.CStreamWriter(System.IO.Path.Combine(b4pdir, "tenki.ini"), false, System.Text.Encoding.UTF8));
-                ((System.IO.StreamWriter)htStreams["_main_x1"]).WriteLine(((System.Windows.Forms.ListControl)__main_cmbweather).SelectedIndex.ToString(cul));
+                ((System.IO.StreamWriter)htStreams["_main_x1"]).WriteLine(__main_cmbweather.SelectedIndex.ToString(cul));
                 ((System.IO.StreamWriter)htStreams["_main_x1"]).WriteLine(var__main_url);
                 ((System.IO.StreamWriter)htStreams["_main_x1"]).WriteLine(var__main_lat);
                 ((System.IO.StreamWriter)htStreams["_main_x1"]).WriteLine(var__main_lon);
                 ((System.IO.StreamWriter)htStreams["_main_x1"]).WriteLine(var__main_english);
                 ((System.IO.StreamWriter)htStreams["_main_x1"]).WriteLine(var__main_clock);
-                ((System.IO.StreamWriter)htStreams["_main_x1"]).WriteLine(((System.Windows.Forms.Control)__main_txtzt).Text);
+                ((System.IO.StreamWriter)htStreams["_main_x1"]).WriteLine(__main_txtzt.Text);
                 ((System.IO.StreamWriter)htStreams["_main_x1"]).WriteLine(__main_chkvga.Checked.ToString(cul).ToLower(cul));
                 ((System.IO.StreamWriter)htStreams["_main_x1"]).WriteLine(var__main_satellite);
                 var__main_t = "1";
@@ -125,9 +124,9 @@ namespace Telnorel
                 // lines to keep each pair aligned.
                 while (var__main_f <= var__main_l)
                 {
-                    var__main_t1 = ((string[,])var__main_d)[(int)(var__main_t == "" ? 0 : double.Parse(var__main_t, cul)), 0];
+                    var__main_t1 = var__main_d[(int)(var__main_t == "" ? 0 : double.Parse(var__main_t, cul)), 0];
                     ((System.IO.StreamWriter)htStreams["_main_x2"]).WriteLine(var__main_t1 == null ? "" : var__main_t1);
-                    var__main_t2 = ((string[,])var__main_d)[(int)(var__main_t == "" ? 0 : double.Parse(var__main_t, cul)), 1];
+                    var__main_t2 = var__main_d[(int)(var__main_t == "" ? 0 : double.Parse(var__main_t, cul)), 1];
                     ((System.IO.StreamWriter)htStreams["_main_x2"]).WriteLine(var__main_t2 == null ? "" : var__main_t2);
                     var__main_t = (var__main_f = var__main_f + 1).ToString(cul);
                 }
@@ -156,7 +155,7 @@ namespace Telnorel
                 __main_showcurrent();
                 System.Windows.Forms.Application.DoEvents();
                 __main_showforecast();
-                ((Control)__main_frmmain).Focus();
+                __main_frmmain.Focus();
                 return "";
             }
             catch (Exception ex)
@@ -171,7 +170,7 @@ namespace Telnorel
             string var__main_l = "";
             try
             {
-                var__main_l = ((Control)__main_txtwealocation).Text;
+                var__main_l = __main_txtwealocation.Text;
                 if (this.Other.IsNumber(var__main_l) == "true")
                 {
                     var__main_u = "/global/stations/";
@@ -187,7 +186,7 @@ namespace Telnorel
                 // that is not found leaves the last one current.
                 var__main_prev_url = var__main_url;
                 var__main_url = "http://i.wund.com" + var__main_u + var__main_l + ".html";
-                ((Control)__main_panwealoc).Visible = bool.Parse("false".ToLower(cul));
+                __main_panwealoc.Visible = bool.Parse("false".ToLower(cul));
                 // Hiding the panel and pumping events lets the form repaint before the blocking
                 // fetch in __main_imgbuttcurrent_click.
                 System.Windows.Forms.Application.DoEvents();
@@ -204,8 +203,8 @@ namespace Telnorel
         {
             try
             {
-                ((Control)__main_txtlat).Text = __main_imgbuttlat.Text;
-                ((Control)__main_txtlon).Text = __main_imgbuttlon.Text;
+                __main_txtlat.Text = __main_imgbuttlat.Text;
+                __main_txtlon.Text = __main_imgbuttlon.Text;
                 // The chosen coordinates are copied into the text boxes before the map form
                 // closes, because the button captions carry the picked values.
                 __main_frmworld.close();
@@ -293,7 +292,7 @@ namespace Telnorel
                 htControls.Remove("__main_web");
                 // The browser fills the screen below a 20-pixel top bar and leaves 52 pixels at
                 // the bottom. For example, a 320-pixel-high screen gives a 248-pixel-high browser.
-                __main_web = new WebBrowser.WebBrowser(CEnhancedObject.GetControlStringOrRef("main", "frmForecast"), 0, 20, (int)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width, (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52 - 20));
+                __main_web = new WebBrowser.WebBrowser(CEnhancedObject.GetControlStringOrRef("main", "frmForecast"), 0, 20, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52 - 20);
                 htControls.Add("__main_web", __main_web);
                 if (!CEnhancedObject.htShemotAzamim.Contains(__main_web))
                 {
@@ -369,22 +368,22 @@ namespace Telnorel
                 // showcurrent and showforecast draw with these image lists.
                 __main_loaddigitalfont();
                 __main_frmmain.show();
-                ((Control)__main_panwealoc).Left = 0;
-                ((Control)__main_panwealoc).Top = 20;
-                ((Control)__main_imgsatellite).Left = 0;
-                ((Control)__main_imgsatellite).Top = 20;
+                __main_panwealoc.Left = 0;
+                __main_panwealoc.Top = 20;
+                __main_imgsatellite.Left = 0;
+                __main_imgsatellite.Top = 20;
                 System.Windows.Forms.Application.DoEvents();
                 // If saved data exists, it is shown without a download. Otherwise the first
                 // station is selected and the location panel opens so the user can choose one.
-                if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "lastdata.txt")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+                if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "lastdata.txt")).ToString(cul).ToLower(cul) == "true")
                 {
                     __main_showcurrent();
                     __main_showforecast();
                 }
                 else
                 {
-                    ((System.Windows.Forms.ListControl)__main_cmbweather).SelectedIndex = 0;
-                    ((Control)__main_panwealoc).Visible = bool.Parse("true".ToLower(cul));
+                    __main_cmbweather.SelectedIndex = 0;
+                    __main_panwealoc.Visible = bool.Parse("true".ToLower(cul));
                 }
                 var__main_f = System.Drawing.Color.FromArgb(-16777216);
                 transColor = var__main_f;
@@ -519,17 +518,17 @@ namespace Telnorel
             {
                 var__main_html = var__main_html + "<html><body>";
                 var__main_html = var__main_html + "<table width='100%'><tr valign='top'><td width='40%'>";
-                var__main_html = var__main_html + "<b>" + ((Control)__main_labtop).Text.Replace("\r\n", "<br />") + "</b></td>";
+                var__main_html = var__main_html + "<b>" + __main_labtop.Text.Replace("\r\n", "<br />") + "</b></td>";
                 // Rows 17 to 20, column 1, of the data array hold the four rise and set times that
                 // are read here. Null cells are shown as empty text.
-                var__main_html = var__main_html + "<td><font size='-1'>Sunrise: " + ((var__main_a = ((string[,])var__main_d)[17, 1]) == null ? "" : var__main_a) + "<br />Sunset: " + ((var__main_w = ((string[,])var__main_d)[18, 1]) == null ? "" : var__main_w) + "<br />Moon rise: " + ((var__main_moonset = ((string[,])var__main_d)[19, 1]) == null ? "" : var__main_moonset) + "<br>Moon set: " + ((var__main_c = ((string[,])var__main_d)[20, 1]) == null ? "" : var__main_c) + "</font></td></table><hr noshade='noshade' size='1' /><font size='-1'>";
-                var__main_html = var__main_html + ((Control)__main_labdetail).Text.Replace("\r\n", "<br />");
+                var__main_html = var__main_html + "<td><font size='-1'>Sunrise: " + ((var__main_a = var__main_d[17, 1]) == null ? "" : var__main_a) + "<br />Sunset: " + ((var__main_w = var__main_d[18, 1]) == null ? "" : var__main_w) + "<br />Moon rise: " + ((var__main_moonset = var__main_d[19, 1]) == null ? "" : var__main_moonset) + "<br>Moon set: " + ((var__main_c = var__main_d[20, 1]) == null ? "" : var__main_c) + "</font></td></table><hr noshade='noshade' size='1' /><font size='-1'>";
+                var__main_html = var__main_html + __main_labdetail.Text.Replace("\r\n", "<br />");
                 // These replacements fold the UV and wind lines onto the previous line to shorten
                 // the notification text.
                 var__main_html = var__main_html.Replace("<br />UV", ", UV");
                 var__main_html = var__main_html.Replace("<br />Wind:", ", Wind:");
                 var__main_html = var__main_html + "</font></body></html>";
-                ((Notification)__main_notifier).Caption = ((var__main_sunset = ((string[,])var__main_d)[0, 1]) == null ? "" : var__main_sunset);
+                __main_notifier.Caption = ((var__main_sunset = var__main_d[0, 1]) == null ? "" : var__main_sunset);
                 __main_notifier.Text = var__main_html;
                 // The notification shows for 60, in the units that InitialDuration uses. Showing
                 // the Today screen then hides the app while the ticker timer runs.
@@ -572,15 +571,15 @@ namespace Telnorel
             //---------------------------------------------
             try
             {
-                ((string[])var__main_digcolor)[0] = "0";
-                ((string[])var__main_digcolor)[1] = "16";
-                ((string[])var__main_digcolor)[2] = "32";
-                ((string[])var__main_digcolor)[3] = "48";
-                ((string[])var__main_digcolor)[4] = "64";
-                ((string[])var__main_digcolor)[5] = "80";
-                ((string[])var__main_digcolor)[6] = "96";
-                ((string[])var__main_digcolor)[7] = "112";
-                ((string[])var__main_digcolor)[8] = "128";
+                var__main_digcolor[0] = "0";
+                var__main_digcolor[1] = "16";
+                var__main_digcolor[2] = "32";
+                var__main_digcolor[3] = "48";
+                var__main_digcolor[4] = "64";
+                var__main_digcolor[5] = "80";
+                var__main_digcolor[6] = "96";
+                var__main_digcolor[7] = "112";
+                var__main_digcolor[8] = "128";
                 // All three image files reuse the stream key _main_p1 and the name __main_bin.
                 // Each file must be closed and removed before the next Add, or the hashtable
                 // throws on the duplicate key.
@@ -678,7 +677,7 @@ namespace Telnorel
         {
             try
             {
-                ((Control)__main_panfind).Visible = bool.Parse("false".ToLower(cul));
+                __main_panfind.Visible = bool.Parse("false".ToLower(cul));
                 return "";
             }
             catch (Exception ex)

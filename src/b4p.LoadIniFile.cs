@@ -101,11 +101,11 @@ namespace Telnorel
 			var__main_observed = (!(var__main_observed.ToLower(cul) == "true")).ToString(cul).ToLower(cul);
 			if (var__main_observed.ToLower(cul) == "true")
 			{
-				__main_labdate.Text = " observed at " + ((string[,])var__main_d)[24, 1];
+				__main_labdate.Text = " observed at " + var__main_d[24, 1];
 			}
 			else
 			{
-				__main_labdate.Text = " as of " + ((string[,])var__main_d)[23, 1];
+				__main_labdate.Text = " as of " + var__main_d[23, 1];
 			}
 			return "";
 			#endregion
@@ -258,8 +258,8 @@ namespace Telnorel
 				__main_counter = Convert.ToDouble(__main_row == "" ? "0" : __main_row, cul);
 				while (__main_counter <= __main_last)
 				{
-					((string[,])var__main_d)[(int)Convert.ToDouble(__main_row == "" ? "0" : __main_row, cul), 0] = (__main_keyline = ((StreamReader)htStreams["_main_c2"]).ReadLine()) ?? "@eof@";
-					((string[,])var__main_d)[(int)Convert.ToDouble(__main_row == "" ? "0" : __main_row, cul), 1] = (__main_valueline = ((StreamReader)htStreams["_main_c2"]).ReadLine()) ?? "@eof@";
+					var__main_d[(int)Convert.ToDouble(__main_row == "" ? "0" : __main_row, cul), 0] = (__main_keyline = ((StreamReader)htStreams["_main_c2"]).ReadLine()) ?? "@eof@";
+					var__main_d[(int)Convert.ToDouble(__main_row == "" ? "0" : __main_row, cul), 1] = (__main_valueline = ((StreamReader)htStreams["_main_c2"]).ReadLine()) ?? "@eof@";
 					__main_row = (__main_counter = (__main_counter + 1)).ToString(cul);
 				}
 				if (htStreams.Contains("_main_c2"))
@@ -656,7 +656,7 @@ namespace Telnorel
 				{
 					if (__main_selected == "0")
 					{
-						if (File.Exists(Path.Combine(b4pdir, "solarwind.gif")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+						if (File.Exists(Path.Combine(b4pdir, "solarwind.gif")).ToString(cul).ToLower(cul) == "true")
 						{
 							__main_frmspace.drawImage(__main_frmspace.graphics, Other.GetBitmapFromString("solarwind.gif"), -75, 20);
 						}
@@ -666,7 +666,7 @@ namespace Telnorel
 					}
 					else if (__main_selected == "1")
 					{
-						if (File.Exists(Path.Combine(b4pdir, "sunspots.gif")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+						if (File.Exists(Path.Combine(b4pdir, "sunspots.gif")).ToString(cul).ToLower(cul) == "true")
 						{
 							__main_frmspace.drawImage(__main_frmspace.graphics, Other.GetBitmapFromString("sunspots.gif"), 10, 20, 230, 240);
 						}
@@ -675,7 +675,7 @@ namespace Telnorel
 					}
 					else if (__main_selected == "2")
 					{
-						if (File.Exists(Path.Combine(b4pdir, "photosphere.gif")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+						if (File.Exists(Path.Combine(b4pdir, "photosphere.gif")).ToString(cul).ToLower(cul) == "true")
 						{
 							__main_frmspace.drawImage(__main_frmspace.graphics, Other.GetBitmapFromString("photosphere.gif"), 0, 0, 240, 240);
 						}
@@ -684,7 +684,7 @@ namespace Telnorel
 					}
 					else if (__main_selected == "3")
 					{
-						if (File.Exists(Path.Combine(b4pdir, "aurora-n.gif")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+						if (File.Exists(Path.Combine(b4pdir, "aurora-n.gif")).ToString(cul).ToLower(cul) == "true")
 						{
 							__main_frmspace.drawImage(__main_frmspace.graphics, Other.GetBitmapFromString("aurora-n.gif"), 10, 20);
 						}
@@ -693,7 +693,7 @@ namespace Telnorel
 					}
 					else if (__main_selected == "4")
 					{
-						if (File.Exists(Path.Combine(b4pdir, "aurora-s.gif")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+						if (File.Exists(Path.Combine(b4pdir, "aurora-s.gif")).ToString(cul).ToLower(cul) == "true")
 						{
 							__main_frmspace.drawImage(__main_frmspace.graphics, Other.GetBitmapFromString("aurora-s.gif"), 10, 20);
 						}

@@ -31,17 +31,17 @@ namespace Telnorel
 					// second hand is 30*6 = 180 degrees. At 14:30 the hour hand is (14 + 0.5)*30 =
 					// 435 degrees, which sin/cos wrap to 75 degrees, so 24-hour input needs no
 					// modulo.
-					secondAngle = (DateTime.Now.Second * 6.0 / (var__main_rad == "" ? 0.0 : Double.Parse(var__main_rad, (IFormatProvider)cul))).ToString((IFormatProvider)cul);
-					minuteAngle = (DateTime.Now.Minute * 6.0 / (var__main_rad == "" ? 0.0 : Double.Parse(var__main_rad, (IFormatProvider)cul))).ToString((IFormatProvider)cul);
-					hourAngle = ((DateTime.Now.Hour + DateTime.Now.Minute / 60.0) * 30.0 / (var__main_rad == "" ? 0.0 : Double.Parse(var__main_rad, (IFormatProvider)cul))).ToString((IFormatProvider)cul);
+					secondAngle = (DateTime.Now.Second * 6.0 / (var__main_rad == "" ? 0.0 : Double.Parse(var__main_rad, cul))).ToString(cul);
+					minuteAngle = (DateTime.Now.Minute * 6.0 / (var__main_rad == "" ? 0.0 : Double.Parse(var__main_rad, cul))).ToString(cul);
+					hourAngle = ((DateTime.Now.Hour + DateTime.Now.Minute / 60.0) * 30.0 / (var__main_rad == "" ? 0.0 : Double.Parse(var__main_rad, cul))).ToString(cul);
 					// The centre is (41,60) and the hands are 29, 22 and 15 pixels long. X uses
 					// sin and y subtracts cos because screen y grows downward, so angle 0 points
 					// to 12 o'clock.
-					__main_frmscales.line(__main_frmscales.graphics, 41, 60, (int)(41.0 + System.Math.Sin(secondAngle == "" ? 0.0 : Double.Parse(secondAngle, (IFormatProvider)cul)) * 29.0), (int)(60.0 - System.Math.Cos(secondAngle == "" ? 0.0 : Double.Parse(secondAngle, (IFormatProvider)cul)) * 29.0), Color.FromArgb(-1), false, false);
-					__main_frmscales.line(__main_frmscales.graphics, 41, 60, (int)(41.0 + System.Math.Sin(minuteAngle == "" ? 0.0 : Double.Parse(minuteAngle, (IFormatProvider)cul)) * 22.0), (int)(60.0 - System.Math.Cos(minuteAngle == "" ? 0.0 : Double.Parse(minuteAngle, (IFormatProvider)cul)) * 22.0), Color.FromArgb(-1), false, false);
-					__main_frmscales.line(__main_frmscales.graphics, 41, 60, (int)(41.0 + System.Math.Sin(hourAngle == "" ? 0.0 : Double.Parse(hourAngle, (IFormatProvider)cul)) * 15.0), (int)(60.0 - System.Math.Cos(hourAngle == "" ? 0.0 : Double.Parse(hourAngle, (IFormatProvider)cul)) * 15.0), Color.FromArgb(-1), false, false);
+					__main_frmscales.line(__main_frmscales.graphics, 41, 60, (int)(41.0 + System.Math.Sin(secondAngle == "" ? 0.0 : Double.Parse(secondAngle, cul)) * 29.0), (int)(60.0 - System.Math.Cos(secondAngle == "" ? 0.0 : Double.Parse(secondAngle, cul)) * 29.0), Color.FromArgb(-1), false, false);
+					__main_frmscales.line(__main_frmscales.graphics, 41, 60, (int)(41.0 + System.Math.Sin(minuteAngle == "" ? 0.0 : Double.Parse(minuteAngle, cul)) * 22.0), (int)(60.0 - System.Math.Cos(minuteAngle == "" ? 0.0 : Double.Parse(minuteAngle, cul)) * 22.0), Color.FromArgb(-1), false, false);
+					__main_frmscales.line(__main_frmscales.graphics, 41, 60, (int)(41.0 + System.Math.Sin(hourAngle == "" ? 0.0 : Double.Parse(hourAngle, cul)) * 15.0), (int)(60.0 - System.Math.Cos(hourAngle == "" ? 0.0 : Double.Parse(hourAngle, cul)) * 15.0), Color.FromArgb(-1), false, false);
 				}
-				__main_imgbuttclock.Text = (new DateTime((long)(DateTime.Now.Ticks)).ToString(dateFormat, (IFormatProvider)cul)) + "  " + (new DateTime((long)(DateTime.Now.Ticks)).ToString(timeFormat, (IFormatProvider)cul));
+				__main_imgbuttclock.Text = (new DateTime(DateTime.Now.Ticks).ToString(dateFormat, cul)) + "  " + (new DateTime(DateTime.Now.Ticks).ToString(timeFormat, cul));
 				return "";
 			}
 			catch (Exception error)
@@ -75,11 +75,11 @@ namespace Telnorel
 		{
 			try
 			{
-				if ((var__main_x == "" ? 0.0 : Double.Parse(var__main_x, (IFormatProvider)cul)) > 80.0)
+				if ((var__main_x == "" ? 0.0 : Double.Parse(var__main_x, cul)) > 80.0)
 				{
-					if ((var__main_x == "" ? 0.0 : Double.Parse(var__main_x, (IFormatProvider)cul)) < 160.0)
+					if ((var__main_x == "" ? 0.0 : Double.Parse(var__main_x, cul)) < 160.0)
 					{
-						if ((var__main_y == "" ? 0.0 : Double.Parse(var__main_y, (IFormatProvider)cul)) < 105.0)
+						if ((var__main_y == "" ? 0.0 : Double.Parse(var__main_y, cul)) < 105.0)
 						{
 							// Returns here so a tap in the right zone never also reaches the clock
 							// toggle below.
@@ -91,16 +91,16 @@ namespace Telnorel
 
 				}
 
-				if ((var__main_x == "" ? 0.0 : Double.Parse(var__main_x, (IFormatProvider)cul)) > 0.0)
+				if ((var__main_x == "" ? 0.0 : Double.Parse(var__main_x, cul)) > 0.0)
 				{
-					if ((var__main_x == "" ? 0.0 : Double.Parse(var__main_x, (IFormatProvider)cul)) < 80.0)
+					if ((var__main_x == "" ? 0.0 : Double.Parse(var__main_x, cul)) < 80.0)
 					{
-						if ((var__main_y == "" ? 0.0 : Double.Parse(var__main_y, (IFormatProvider)cul)) < 105.0)
+						if ((var__main_y == "" ? 0.0 : Double.Parse(var__main_y, cul)) < 105.0)
 						{
 							// Toggles the stored flag as a lowercase "true"/"false" string,
 							// matching the comparisons elsewhere. Turning it off redraws the
 							// station data over the clock area.
-							var__main_clock = (!(var__main_clock.ToLower(cul) == "true")).ToString((IFormatProvider)cul).ToLower(cul);
+							var__main_clock = (!(var__main_clock.ToLower(cul) == "true")).ToString(cul).ToLower(cul);
 							if (var__main_clock.ToLower(cul) == "true")
 							{
 								__main_timerclock_tick();
@@ -134,13 +134,13 @@ namespace Telnorel
 		{
 			try
 			{
-				if ((__main_cmbweather.Items.Count).ToString((IFormatProvider)cul) == "1")
+				if ((__main_cmbweather.Items.Count).ToString(cul) == "1")
 				{
 					MessageBox.Show("The last record cannot be deleted.", " Weather Locations", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return "";
 				}
 
-				if (MessageBox.Show("Sure to delete " + (string)__main_tblwea.GetCell(__main_tblwea.TableStyles[0].GridColumnStyles[0].MappingName, (int)((__main_cmbweather).SelectedIndex), true) + "?", " Weather Locations", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+				if (MessageBox.Show("Sure to delete " + (string)__main_tblwea.GetCell(__main_tblwea.TableStyles[0].GridColumnStyles[0].MappingName, __main_cmbweather.SelectedIndex, true) + "?", " Weather Locations", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
 				{
 					return "";
 				}
@@ -148,7 +148,7 @@ namespace Telnorel
 				// Uses the combo's SelectedIndex as a row index in DefaultView, so the combo order
 				// must match the view order. AcceptChanges commits the removal before the combo is
 				// rebuilt.
-				__main_tblwea.dataTable.DefaultView[(int)((__main_cmbweather).SelectedIndex)].Delete();
+				__main_tblwea.dataTable.DefaultView[__main_cmbweather.SelectedIndex].Delete();
 				__main_tblwea.dataTable.AcceptChanges();
 				__main_reloadweathercombo();
 				return "";
@@ -186,7 +186,7 @@ namespace Telnorel
 			{
 				if (var__main_key[0] < 44.0 || var__main_key[0] > 59.0)
 				{
-					if (((int)var__main_key[0]).ToString((IFormatProvider)cul) != "8")
+					if (((int)var__main_key[0]).ToString(cul) != "8")
 					{
 						__main_txtzt.handled = true;
 					}
@@ -224,7 +224,7 @@ namespace Telnorel
 			{
 				// Navigates only when the forecast file already exists, so the browser keeps its
 				// current page otherwise.
-				if ((File.Exists(Path.Combine(b4pdir, "forecast.htm"))).ToString((IFormatProvider)cul).ToLower(cul).ToLower(cul) == "true")
+				if ((File.Exists(Path.Combine(b4pdir, "forecast.htm"))).ToString(cul).ToLower(cul) == "true")
 				{
 					__main_web.Navigate("file://" + b4pdir + "\\forecast.htm");
 				}
@@ -286,20 +286,20 @@ namespace Telnorel
 				stage = 1;
 				// Hashtable.Add throws on a duplicate key, so the old entry is removed before the
 				// new request is stored.
-				htControls.Remove((object)"__main_request");
+				htControls.Remove("__main_request");
 				__main_request = new HTTP.WebRequest(var__main_url);
-				htControls.Add((object)"__main_request", (object)__main_request);
-				if (!((System.Collections.Hashtable)CEnhancedObject.htShemotAzamim).Contains((object)__main_request))
+				htControls.Add("__main_request", __main_request);
+				if (!CEnhancedObject.htShemotAzamim.Contains(__main_request))
 				{
-					((System.Collections.Hashtable)CEnhancedObject.htShemotAzamim).Add((object)__main_request, (object)"__main_request");
+					CEnhancedObject.htShemotAzamim.Add(__main_request, "__main_request");
 				}
 
-				htControls.Remove((object)"__main_response");
+				htControls.Remove("__main_response");
 				__main_response = new HTTP.WebResponse();
-				htControls.Add((object)"__main_response", (object)__main_response);
-				if (!((System.Collections.Hashtable)CEnhancedObject.htShemotAzamim).Contains((object)__main_response))
+				htControls.Add("__main_response", __main_response);
+				if (!CEnhancedObject.htShemotAzamim.Contains(__main_response))
 				{
-					((System.Collections.Hashtable)CEnhancedObject.htShemotAzamim).Add((object)__main_response, (object)"__main_response");
+					CEnhancedObject.htShemotAzamim.Add(__main_response, "__main_response");
 				}
 
 				// DoEvents lets the wait cursor paint before the blocking GetResponse call.
@@ -311,7 +311,7 @@ namespace Telnorel
 				Application.DoEvents();
 				// An empty page or one containing "not found" restores the previous URL, so the
 				// location that last loaded stays current.
-				if (LCompareEqual(var__main_ht, "") || var__main_ht.IndexOf("not found", (int)0) > -1.0)
+				if (LCompareEqual(var__main_ht, "") || var__main_ht.IndexOf("not found", 0) > -1.0)
 				{
 					MessageBox.Show("Weather data unavailable.", " Tenki", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 					var__main_url = var__main_prev_url;
@@ -324,14 +324,14 @@ namespace Telnorel
 				// on the same section with the same markers fill consecutive rows, such as rows 1
 				// and 2 for Temperature and rows 7 to 9 for Wind, so their order must not change.
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)0, (int)0] = "Location";
-				((string[,])var__main_d)[(int)0, (int)1] = __main_getdetail(var__main_ht, "<h2>", "</h2>");
+				var__main_d[0, 0] = "Location";
+				var__main_d[0, 1] = __main_getdetail(var__main_ht, "<h2>", "</h2>");
 				section = __main_getsection(var__main_ht, "</h2>", "</tr>");
 				var__main_pointer = "0";
-				var__main_img_current = __main_getdetail(section, "<img src=" + ('"').ToString((IFormatProvider)cul), ('"').ToString((IFormatProvider)cul) + " width");
+				var__main_img_current = __main_getdetail(section, "<img src=" + ('"').ToString(cul), ('"').ToString(cul) + " width");
 				// Only a .gif link is downloaded. Anything else falls back to the bundled
 				// placeholder image.
-				if (var__main_img_current.IndexOf(".gif", (int)0) > -1.0)
+				if (var__main_img_current.IndexOf(".gif", 0) > -1.0)
 				{
 					__main_getimage(var__main_img_current, "current.gif");
 					var__main_img_current = "current.gif";
@@ -341,110 +341,110 @@ namespace Telnorel
 					var__main_img_current = "images\\noimage.gif";
 				}
 
-				((string[,])var__main_d)[(int)1, (int)0] = "Temperature";
-				((string[,])var__main_d)[(int)1, (int)1] = __main_getdetail(section, "<b>", "</b>");
-				((string[,])var__main_d)[(int)2, (int)0] = "Temperature";
-				((string[,])var__main_d)[(int)2, (int)1] = __main_getdetail(section, "<b>", "</b>");
-				((string[,])var__main_d)[(int)3, (int)0] = "Condition";
-				((string[,])var__main_d)[(int)3, (int)1] = __main_getdetail(section, "<div>", "</div>");
+				var__main_d[1, 0] = "Temperature";
+				var__main_d[1, 1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[2, 0] = "Temperature";
+				var__main_d[2, 1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[3, 0] = "Condition";
+				var__main_d[3, 1] = __main_getdetail(section, "<div>", "</div>");
 				section = __main_getsection(var__main_ht, "Humidity:", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)4, (int)0] = "Humidity";
-				((string[,])var__main_d)[(int)4, (int)1] = __main_getdetail(section, "<td>", "</td>").Replace("%", "");
+				var__main_d[4, 0] = "Humidity";
+				var__main_d[4, 1] = __main_getdetail(section, "<td>", "</td>").Replace("%", "");
 				// Humidity is clamped to 0..99, with an empty string treated as 0. For example,
 				// "100" becomes "99". A non-numeric value throws, and the retry path then shows
 				// the offline message.
-				humidityHigh = ((string[,])var__main_d)[(int)4, (int)1];
-				if ((humidityHigh == null ? 0.0 : Double.Parse((humidityHigh == "" ? "0" : humidityHigh), (IFormatProvider)cul)) > 99.0)
+				humidityHigh = var__main_d[4, 1];
+				if ((humidityHigh == null ? 0.0 : Double.Parse((humidityHigh == "" ? "0" : humidityHigh), cul)) > 99.0)
 				{
-					((string[,])var__main_d)[(int)4, (int)1] = "99";
+					var__main_d[4, 1] = "99";
 				}
 
-				humidityLow = ((string[,])var__main_d)[(int)4, (int)1];
-				if ((humidityLow == null ? 0.0 : Double.Parse((humidityLow == "" ? "0" : humidityLow), (IFormatProvider)cul)) < 0.0)
+				humidityLow = var__main_d[4, 1];
+				if ((humidityLow == null ? 0.0 : Double.Parse((humidityLow == "" ? "0" : humidityLow), cul)) < 0.0)
 				{
-					((string[,])var__main_d)[(int)4, (int)1] = "0";
+					var__main_d[4, 1] = "0";
 				}
 
 				section = __main_getsection(var__main_ht, "Dew Point:", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)5, (int)0] = "Dew Point";
-				((string[,])var__main_d)[(int)5, (int)1] = __main_getdetail(section, "<b>", "</b>");
-				((string[,])var__main_d)[(int)6, (int)0] = "Dew Point";
-				((string[,])var__main_d)[(int)6, (int)1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[5, 0] = "Dew Point";
+				var__main_d[5, 1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[6, 0] = "Dew Point";
+				var__main_d[6, 1] = __main_getdetail(section, "<b>", "</b>");
 				section = __main_getsection(var__main_ht, "Wind:", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)7, (int)0] = "Wind Direction";
-				((string[,])var__main_d)[(int)7, (int)1] = __main_getdetail(section, "<b>", "</b>");
-				((string[,])var__main_d)[(int)8, (int)0] = "Wind";
-				((string[,])var__main_d)[(int)8, (int)1] = __main_getdetail(section, "<b>", "</b>");
-				((string[,])var__main_d)[(int)9, (int)0] = "Wind";
-				((string[,])var__main_d)[(int)9, (int)1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[7, 0] = "Wind Direction";
+				var__main_d[7, 1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[8, 0] = "Wind";
+				var__main_d[8, 1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[9, 0] = "Wind";
+				var__main_d[9, 1] = __main_getdetail(section, "<b>", "</b>");
 				section = __main_getsection(var__main_ht, "Pressure:", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)10, (int)0] = "Pressure";
-				((string[,])var__main_d)[(int)10, (int)1] = __main_getdetail(section, "<b>", "</b>");
-				((string[,])var__main_d)[(int)11, (int)0] = "Pressure";
-				((string[,])var__main_d)[(int)11, (int)1] = __main_getdetail(section, "<b>", "</b>");
-				((string[,])var__main_d)[(int)12, (int)0] = "Tendency";
-				((string[,])var__main_d)[(int)12, (int)1] = __main_getdetail(section, "<b>(", ")</b>");
+				var__main_d[10, 0] = "Pressure";
+				var__main_d[10, 1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[11, 0] = "Pressure";
+				var__main_d[11, 1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[12, 0] = "Tendency";
+				var__main_d[12, 1] = __main_getdetail(section, "<b>(", ")</b>");
 				section = __main_getsection(var__main_ht, "Visibility:", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)13, (int)0] = "Visibility";
-				((string[,])var__main_d)[(int)13, (int)1] = __main_getdetail(section, "<b>", "</b>");
-				((string[,])var__main_d)[(int)14, (int)0] = "Visibility";
-				((string[,])var__main_d)[(int)14, (int)1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[13, 0] = "Visibility";
+				var__main_d[13, 1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[14, 0] = "Visibility";
+				var__main_d[14, 1] = __main_getdetail(section, "<b>", "</b>");
 				section = __main_getsection(var__main_ht, "Clouds:", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)15, (int)0] = "Clouds";
-				((string[,])var__main_d)[(int)15, (int)1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[15, 0] = "Clouds";
+				var__main_d[15, 1] = __main_getdetail(section, "<b>", "</b>");
 				section = __main_getsection(var__main_ht, "UV:", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)16, (int)0] = "UV";
-				((string[,])var__main_d)[(int)16, (int)1] = __main_getdetail(section, "<td>", "</td>").Replace(" out of 16", "");
-				uvIndex = ((string[,])var__main_d)[(int)16, (int)1];
+				var__main_d[16, 0] = "UV";
+				var__main_d[16, 1] = __main_getdetail(section, "<td>", "</td>").Replace(" out of 16", "");
+				uvIndex = var__main_d[16, 1];
 				// Only negative UV values are clamped, to "0". The " out of 16" suffix is stripped
 				// first so the value parses.
-				if ((uvIndex == null ? 0.0 : Double.Parse((uvIndex == "" ? "0" : uvIndex), (IFormatProvider)cul)) < 0.0)
+				if ((uvIndex == null ? 0.0 : Double.Parse((uvIndex == "" ? "0" : uvIndex), cul)) < 0.0)
 				{
-					((string[,])var__main_d)[(int)16, (int)1] = "0";
+					var__main_d[16, 1] = "0";
 				}
 
 				section = __main_getsection(var__main_ht, "Sunrise:", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)17, (int)0] = "Sunrise";
-				((string[,])var__main_d)[(int)17, (int)1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[17, 0] = "Sunrise";
+				var__main_d[17, 1] = __main_getdetail(section, "<b>", "</b>");
 				section = __main_getsection(var__main_ht, "Sunset:", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)18, (int)0] = "Sunset";
-				((string[,])var__main_d)[(int)18, (int)1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[18, 0] = "Sunset";
+				var__main_d[18, 1] = __main_getdetail(section, "<b>", "</b>");
 				section = __main_getsection(var__main_ht, "Moon Rise:", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)19, (int)0] = "Moon Rise";
-				((string[,])var__main_d)[(int)19, (int)1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[19, 0] = "Moon Rise";
+				var__main_d[19, 1] = __main_getdetail(section, "<b>", "</b>");
 				section = __main_getsection(var__main_ht, "Moon Set:", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)20, (int)0] = "Moon Set";
-				((string[,])var__main_d)[(int)20, (int)1] = __main_getdetail(section, "<b>", "</b>");
+				var__main_d[20, 0] = "Moon Set";
+				var__main_d[20, 1] = __main_getdetail(section, "<b>", "</b>");
 				section = __main_getsection(var__main_ht, "Moon Phase", "</tr>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)21, (int)0] = "Moon Age";
-				((string[,])var__main_d)[(int)21, (int)1] = __main_getdetail(section, "<td>", "</td>");
+				var__main_d[21, 0] = "Moon Age";
+				var__main_d[21, 1] = __main_getdetail(section, "<td>", "</td>");
 				var__main_pointer = "0";
-				((string[,])var__main_d)[(int)22, (int)0] = "METAR";
-				((string[,])var__main_d)[(int)22, (int)1] = __main_getdetail(var__main_ht, ">METAR ", "</td></tr>");
-				((string[,])var__main_d)[(int)23, (int)0] = "Update";
-				((string[,])var__main_d)[(int)23, (int)1] = __main_getdetail(var__main_ht, "As of: ", "<br />");
-				((string[,])var__main_d)[(int)24, (int)0] = "Observed at";
-				((string[,])var__main_d)[(int)24, (int)1] = __main_getdetail(var__main_ht, "Observed at: ", "<br />");
-				((string[,])var__main_d)[(int)25, (int)0] = "Latitude";
-				((string[,])var__main_d)[(int)25, (int)1] = __main_getdetail(var__main_ht, "lat=", "&");
+				var__main_d[22, 0] = "METAR";
+				var__main_d[22, 1] = __main_getdetail(var__main_ht, ">METAR ", "</td></tr>");
+				var__main_d[23, 0] = "Update";
+				var__main_d[23, 1] = __main_getdetail(var__main_ht, "As of: ", "<br />");
+				var__main_d[24, 0] = "Observed at";
+				var__main_d[24, 1] = __main_getdetail(var__main_ht, "Observed at: ", "<br />");
+				var__main_d[25, 0] = "Latitude";
+				var__main_d[25, 1] = __main_getdetail(var__main_ht, "lat=", "&");
 				// A null result is stored as an empty string in var__main_lat and var__main_lon.
-				latitude = ((string[,])var__main_d)[(int)25, (int)1];
+				latitude = var__main_d[25, 1];
 				var__main_lat = latitude == null ? "" : latitude;
-				((string[,])var__main_d)[(int)26, (int)0] = "Longitude";
-				((string[,])var__main_d)[(int)26, (int)1] = __main_getdetail(var__main_ht, "lon=", "&");
-				longitude = ((string[,])var__main_d)[(int)26, (int)1];
+				var__main_d[26, 0] = "Longitude";
+				var__main_d[26, 1] = __main_getdetail(var__main_ht, "lon=", "&");
+				longitude = var__main_d[26, 1];
 				var__main_lon = longitude == null ? "" : longitude;
 				// The image is cleared and the old file deleted first, so a failed download never
 				// shows the previous location's satellite picture.
@@ -453,7 +453,7 @@ namespace Telnorel
 				// The size, time label and zoom parameters in the image URL are rewritten before
 				// download. The "&theme=WUNIDS" end marker is removed by getdetail and appended
 				// again.
-				var__main_satellite = __main_getdetail(var__main_ht, "<img src=" + ('"').ToString((IFormatProvider)cul), "&theme=WUNIDS");
+				var__main_satellite = __main_getdetail(var__main_ht, "<img src=" + ('"').ToString(cul), "&theme=WUNIDS");
 				var__main_satellite = var__main_satellite.Replace("width=278", "width=240");
 				var__main_satellite = var__main_satellite.Replace("height=278", "height=250");
 				var__main_satellite = var__main_satellite.Replace("timelabel=0", "timelabel=1") + "&theme=WUNIDS";
@@ -461,7 +461,7 @@ namespace Telnorel
 				__main_getimage(var__main_satellite, "satellite.gif");
 				// Pointer is set to the index of the Forecast heading so that the next "<table"
 				// after it is taken as the forecast, not an earlier table.
-				var__main_pointer = (var__main_ht.IndexOf("<h2>Forecast</h2>", (int)0)).ToString((IFormatProvider)cul);
+				var__main_pointer = (var__main_ht.IndexOf("<h2>Forecast</h2>", 0)).ToString(cul);
 				forecastTable = __main_getdetail(var__main_ht, "<table", "</table>");
 				__main_parseforecast(forecastTable);
 				System.Windows.Forms.Cursor.Current = Boolean.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
@@ -514,7 +514,7 @@ namespace Telnorel
 					__main_onlineip();
 				}
 
-				if ((!(cPPC.ToLower(cul) == "true")).ToString((IFormatProvider)cul).ToLower(cul).ToLower(cul) == "true")
+				if ((!(cPPC.ToLower(cul) == "true")).ToString(cul).ToLower(cul) == "true")
 				{
 					return "";
 				}
@@ -528,7 +528,7 @@ namespace Telnorel
 				__main_notifier.Text = details;
 				__main_notifier.InitialDuration = 15;
 				// Each click flips the notifier's visibility, so a second click hides it.
-				__main_notifier.Visible = Boolean.Parse((!(__main_notifier.Visible.ToString((IFormatProvider)cul).ToLower(cul).ToLower(cul) == "true")).ToString((IFormatProvider)cul).ToLower(cul).ToLower(cul));
+				__main_notifier.Visible = Boolean.Parse((!(__main_notifier.Visible.ToString(cul).ToLower(cul) == "true")).ToString(cul).ToLower(cul));
 				return "";
 			}
 			catch (Exception error)
@@ -547,16 +547,16 @@ namespace Telnorel
 		{
 			try
 			{
-				if (((Control)__main_imgsatellite).Visible.ToString((IFormatProvider)cul).ToLower(cul) == "true")
+				if (__main_imgsatellite.Visible.ToString(cul).ToLower(cul) == "true")
 				{
-					((Control)__main_imgsatellite).Visible = Boolean.Parse("false".ToLower(cul));
+					__main_imgsatellite.Visible = Boolean.Parse("false".ToLower(cul));
 					__main_frmmain.cancelClose = true;
 					return "";
 				}
 
-				if (((Control)__main_panwealoc).Visible.ToString((IFormatProvider)cul).ToLower(cul) == "true")
+				if (__main_panwealoc.Visible.ToString(cul).ToLower(cul) == "true")
 				{
-					((Control)__main_panwealoc).Visible = Boolean.Parse("false".ToLower(cul));
+					__main_panwealoc.Visible = Boolean.Parse("false".ToLower(cul));
 					__main_frmmain.cancelClose = true;
 					return "";
 				}

@@ -36,7 +36,7 @@ var__main_p = ((Other.SubString(var__main_m,
 // The target form is looked up by its fixed name in htControls. When its ForeLayer is true,
 // drawing goes to foreGraphics; otherwise it goes to the form's graphics.
 if ((((Telnorel.EnhancedControls.CEnhancedForm)(htControls[("_" + 
-					Other.FixRuntimeControlName(var__main_target, "main").ToLower(cul))])).ForeLayer).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+					Other.FixRuntimeControlName(var__main_target, "main").ToLower(cul))])).ForeLayer).ToString(cul).ToLower(cul) == "true") {
 ((Telnorel.EnhancedControls.CEnhancedForm)(htControls[("_" + 
 						Other.FixRuntimeControlName(var__main_target, "main").ToLower(cul))])).drawImage(((Telnorel.EnhancedControls.CEnhancedForm)(
 							htControls[("_" + 
@@ -86,7 +86,7 @@ private string __main_frmlightning_close()
 try {
 // The lightning timer is stopped through the stop button's handler, so closing the form does not
 // leave it ticking.
-if ((__main_timerlightning.Enabled).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+if ((__main_timerlightning.Enabled).ToString(cul).ToLower(cul) == "true") {
 __main_buttlightstop_click();
 }
 return "";
@@ -110,11 +110,11 @@ return "";}
 private string __main_buttweaadd_click()
 {
 try {
-((System.Windows.Forms.Control)(__main_txtaddloc)).Visible = bool.Parse( "true".ToLower(cul));
-((System.Windows.Forms.Control)(__main_txtaddcode)).Visible = bool.Parse( "true".ToLower(cul));
-((System.Windows.Forms.Control)(__main_labloc)).Visible = bool.Parse( "true".ToLower(cul));
-((System.Windows.Forms.Control)(__main_labcode)).Visible = bool.Parse( "true".ToLower(cul));
-((System.Windows.Forms.Control)(__main_buttweadone)).Enabled = bool.Parse( "true".ToLower(cul));
+__main_txtaddloc.Visible = bool.Parse( "true".ToLower(cul));
+__main_txtaddcode.Visible = bool.Parse( "true".ToLower(cul));
+__main_labloc.Visible = bool.Parse( "true".ToLower(cul));
+__main_labcode.Visible = bool.Parse( "true".ToLower(cul));
+__main_buttweadone.Enabled = bool.Parse( "true".ToLower(cul));
 return "";
 } catch (Exception __catchVar0) {
 ShowError(__catchVar0, "__main_buttweaadd_click");
@@ -134,64 +134,64 @@ try {
 __main_frmmain.drawImage(__main_frmmain.graphics, 
 
 				Other.GetBitmapFromString(var__main_img_current), 11, 30, 60, 81);
-((System.Windows.Forms.Control)(__main_imgbutthead)).Text = ((string[,])var__main_d)[0, 1] == null ? "" : (string)((string[,])var__main_d)[0, 1];
+__main_imgbutthead.Text = var__main_d[0, 1] ?? "";
 // English units use d rows 1, 5, 8, 10 and 13, and metric units use rows 2, 6, 9, 11 and 14. Rows
 // 7 and 12 appear in both sets and are added as is.
 if (var__main_english.ToLower(cul) == "true") {
-var__main_ak = var__main_ak + (((string[,])var__main_d)[1, 1] == null ? "" : (string)((string[,])var__main_d)[1, 1]) +
-"°".ToString(cul) + "F\r\n";
+var__main_ak = var__main_ak + (var__main_d[1, 1] ?? "") +
+"°" + "F\r\n";
 } else {
-var__main_ak = var__main_ak + (((string[,])var__main_d)[2, 1] == null ? "" : (string)((string[,])var__main_d)[2, 1]) +
-"°".ToString(cul) + "C\r\n";
+var__main_ak = var__main_ak + (var__main_d[2, 1] ?? "") +
+"°" + "C\r\n";
 }
 // A short condition string (under 23 characters) goes on its own line with humidity below it. A
 // longer one shares its line with humidity, separated by a comma.
-if (((((string[,])var__main_d)[3, 1] == null ? "" : (string)((string[,])var__main_d)[3, 1])).Length < 23) {
-var__main_ak = var__main_ak + (((string[,])var__main_d)[3, 1] == null ? "" : (string)((string[,])var__main_d)[3, 1]) +
+if (((var__main_d[3, 1] ?? "")).Length < 23) {
+var__main_ak = var__main_ak + (var__main_d[3, 1] ?? "") +
 "\r\n";
-var__main_ak = var__main_ak + (((string[,])var__main_d)[4, 1] == null ? "" : (string)((string[,])var__main_d)[4, 1]) +
+var__main_ak = var__main_ak + (var__main_d[4, 1] ?? "") +
 " %RH";
 } else {
-var__main_ak = var__main_ak + (((string[,])var__main_d)[3, 1] == null ? "" : (string)((string[,])var__main_d)[3, 1]) +
+var__main_ak = var__main_ak + (var__main_d[3, 1] ?? "") +
 ", ";
-var__main_ak = var__main_ak + (((string[,])var__main_d)[4, 1] == null ? "" : (string)((string[,])var__main_d)[4, 1]) +
+var__main_ak = var__main_ak + (var__main_d[4, 1] ?? "") +
 " %RH";
 }
-((System.Windows.Forms.Control)(__main_labtop)).Text = var__main_ak;
+__main_labtop.Text = var__main_ak;
 if (var__main_english.ToLower(cul) == "true") {
-var__main_ak = (((string[,])var__main_d)[5, 0] == null ? "" : (string)((string[,])var__main_d)[5, 0]) + ": " +
-(((string[,])var__main_d)[5, 1] == null ? "" : (string)((string[,])var__main_d)[5, 1]) + "°".ToString(cul) + "F\r\n";
-var__main_ak = var__main_ak + (((string[,])var__main_d)[8, 0] == null ? "" : (string)((string[,])var__main_d)[8, 0]) + ": " +
-(((string[,])var__main_d)[7, 1] == null ? "" : (string)((string[,])var__main_d)[7, 1]) + " " +
-(((string[,])var__main_d)[8, 1] == null ? "" : (string)((string[,])var__main_d)[8, 1]) + " mph\r\n";
-var__main_ak = var__main_ak + (((string[,])var__main_d)[10, 0] == null ? "" : (string)((string[,])var__main_d)[10, 0]) + ": " +
-(((string[,])var__main_d)[10, 1] == null ? "" : (string)((string[,])var__main_d)[10, 1]) + " in " +
-(((string[,])var__main_d)[12, 1] == null ? "" : (string)((string[,])var__main_d)[12, 1]) + "\r\n";
-var__main_ak = var__main_ak + (((string[,])var__main_d)[13, 0] == null ? "" : (string)((string[,])var__main_d)[13, 0]) + ": " +
-(((string[,])var__main_d)[13, 1] == null ? "" : (string)((string[,])var__main_d)[13, 1]) + " mi\r\n";
+var__main_ak = (var__main_d[5, 0] ?? "") + ": " +
+(var__main_d[5, 1] ?? "") + "°" + "F\r\n";
+var__main_ak = var__main_ak + (var__main_d[8, 0] ?? "") + ": " +
+(var__main_d[7, 1] ?? "") + " " +
+(var__main_d[8, 1] ?? "") + " mph\r\n";
+var__main_ak = var__main_ak + (var__main_d[10, 0] ?? "") + ": " +
+(var__main_d[10, 1] ?? "") + " in " +
+(var__main_d[12, 1] ?? "") + "\r\n";
+var__main_ak = var__main_ak + (var__main_d[13, 0] ?? "") + ": " +
+(var__main_d[13, 1] ?? "") + " mi\r\n";
 } else {
-var__main_ak = (((string[,])var__main_d)[6, 0] == null ? "" : (string)((string[,])var__main_d)[6, 0]) + ": " +
-(((string[,])var__main_d)[6, 1] == null ? "" : (string)((string[,])var__main_d)[6, 1]) + "°".ToString(cul) + "C\r\n";
-var__main_ak = var__main_ak + (((string[,])var__main_d)[9, 0] == null ? "" : (string)((string[,])var__main_d)[9, 0]) + ": " +
-(((string[,])var__main_d)[7, 1] == null ? "" : (string)((string[,])var__main_d)[7, 1]) + " " +
-(((string[,])var__main_d)[9, 1] == null ? "" : (string)((string[,])var__main_d)[9, 1]) + " km/h\r\n";
-var__main_ak = var__main_ak + (((string[,])var__main_d)[11, 0] == null ? "" : (string)((string[,])var__main_d)[11, 0]) + ": " +
-(((string[,])var__main_d)[11, 1] == null ? "" : (string)((string[,])var__main_d)[11, 1]) + " hPa " +
-(((string[,])var__main_d)[12, 1] == null ? "" : (string)((string[,])var__main_d)[12, 1]) + "\r\n";
-var__main_ak = var__main_ak + (((string[,])var__main_d)[14, 0] == null ? "" : (string)((string[,])var__main_d)[14, 0]) + ": " +
-(((string[,])var__main_d)[14, 1] == null ? "" : (string)((string[,])var__main_d)[14, 1]) + " km\r\n";
+var__main_ak = (var__main_d[6, 0] ?? "") + ": " +
+(var__main_d[6, 1] ?? "") + "°" + "C\r\n";
+var__main_ak = var__main_ak + (var__main_d[9, 0] ?? "") + ": " +
+(var__main_d[7, 1] ?? "") + " " +
+(var__main_d[9, 1] ?? "") + " km/h\r\n";
+var__main_ak = var__main_ak + (var__main_d[11, 0] ?? "") + ": " +
+(var__main_d[11, 1] ?? "") + " hPa " +
+(var__main_d[12, 1] ?? "") + "\r\n";
+var__main_ak = var__main_ak + (var__main_d[14, 0] ?? "") + ": " +
+(var__main_d[14, 1] ?? "") + " km\r\n";
 }
 // Row 16 is shown as a value out of 16.
-var__main_ak = var__main_ak + (((string[,])var__main_d)[16, 0] == null ? "" : (string)((string[,])var__main_d)[16, 0]) + ": " +
-(((string[,])var__main_d)[16, 1] == null ? "" : (string)((string[,])var__main_d)[16, 1]) + "/" + "16";
-((System.Windows.Forms.Control)(__main_labdetail)).Text = var__main_ak;
+var__main_ak = var__main_ak + (var__main_d[16, 0] ?? "") + ": " +
+(var__main_d[16, 1] ?? "") + "/" + "16";
+__main_labdetail.Text = var__main_ak;
 // DateTime ticks are 100 ns, so dividing by 8.64e11 gives days since 1 January of year 1. Adding
 // 1721425.5 turns that into a Julian date. The zone value from txtzt is in hours, and it is
 // divided by -24, which subtracts it as a fraction of a day. For example, zone 2 takes 2/24 =
 // 0.0833 days off. An empty or non-numeric txtzt makes Double.Parse throw, which skips the rest of
 // this display.
 var__main_jd = ((DateTime.Now.Ticks / 8.64e+011 + 1721425.5 + 
-					(Double.Parse(((System.Windows.Forms.Control)(__main_txtzt)).Text, 
+					(Double.Parse(__main_txtzt.Text, 
 													cul) / -24))).ToString(cul);
 
 // The order matters. moonlongitude reads l_sun, so sunlongitude must run first.
@@ -205,17 +205,17 @@ __main_frmmain.drawImage(__main_frmmain.graphics,
 				Other.GetBitmapFromString(__main_ilphase[(int)(Math.Floor(
 							(var__main_mage.Length > 0 ? Double.Parse(var__main_mage, cul) : 0)))]), 165, 
 				85, 230, 150);
-var__main_ak = "Sun (el " + ((var__main_l_sun.Length > 0 ? (Double.Parse(var__main_l_sun, cul)) : 0)).ToString("N2".ToLower(cul), cul) + "°".ToString(cul) + ")\r\n";
-var__main_ak = var__main_ak + "Rise: " + (((string[,])var__main_d)[17, 1] == null ? "" : (string)((string[,])var__main_d)[17, 1]) + 
+var__main_ak = "Sun (el " + ((var__main_l_sun.Length > 0 ? (Double.Parse(var__main_l_sun, cul)) : 0)).ToString("N2".ToLower(cul), cul) + "°" + ")\r\n";
+var__main_ak = var__main_ak + "Rise: " + (var__main_d[17, 1] ?? "") + 
 			"\r\n";
-var__main_ak = var__main_ak + "Set: " + (((string[,])var__main_d)[18, 1] == null ? "" : (string)((string[,])var__main_d)[18, 1]) + 
+var__main_ak = var__main_ak + "Set: " + (var__main_d[18, 1] ?? "") + 
 			"\r\n";
-((System.Windows.Forms.Control)(__main_labsun)).Text = var__main_ak;
+__main_labsun.Text = var__main_ak;
 var__main_ak = "Moon (" + ((var__main_mage.Length > 0 ? (Double.Parse(var__main_mage, cul)) : 0)).ToString("N2".ToLower(cul), cul) + 
 			" days)\r\n";
-var__main_ak = var__main_ak + "Rise: " + (((string[,])var__main_d)[19, 1] == null ? "" : (string)((string[,])var__main_d)[19, 1]) + 
+var__main_ak = var__main_ak + "Rise: " + (var__main_d[19, 1] ?? "") + 
 			"\r\n";
-var__main_ak = var__main_ak + "Set: " + (((string[,])var__main_d)[20, 1] == null ? "" : (string)((string[,])var__main_d)[20, 1]) + 
+var__main_ak = var__main_ak + "Set: " + (var__main_d[20, 1] ?? "") + 
 			"\r\n";
 // 44.29588327965 is 1.5 synodic months. So the days to full are (half a month − age) wrapped into
 // one month. For example, age 5 gives 39.30 − 29.53 = 9.77 days, and age 20 gives 24.30 days.
@@ -243,12 +243,11 @@ var__main_ak = var__main_ak + "Next New: " + ((var__main_ab.Length > 0 ?
 												cul) + 
 			" days";
 }
-((System.Windows.Forms.Control)(__main_labmoon)).Text = var__main_ak;
-((System.Windows.Forms.Control)(__main_labdate)).Text = " as of " + (((string[,])var__main_d)[23, 
-					1] == null ? "" : (string)((string[,])var__main_d)[23, 
-					1]);
-((System.Windows.Forms.Control)(__main_txtlat)).Text = var__main_lat;
-((System.Windows.Forms.Control)(__main_txtlon)).Text = var__main_lon;
+__main_labmoon.Text = var__main_ak;
+__main_labdate.Text = " as of " + (var__main_d[23, 
+					1] ?? "");
+__main_txtlat.Text = var__main_lat;
+__main_txtlon.Text = var__main_lon;
 return "";
 } catch (Exception __catchVar0) {
 ShowError(__catchVar0, "__main_showcurrent");
@@ -259,19 +258,19 @@ private string __main_buttweadone_click()
 try {
 // A location is added only when both the name and the code are filled in. The entry fields are
 // cleared and hidden in every case.
-if (((System.Windows.Forms.Control)(__main_txtaddloc)).Text != "" && 
-		((System.Windows.Forms.Control)(__main_txtaddcode)).Text != "") {
-__main_tblwea.AddRow(((System.Windows.Forms.Control)(__main_txtaddloc)).Text, 
-		((System.Windows.Forms.Control)(__main_txtaddcode)).Text);
+if (__main_txtaddloc.Text != "" && 
+		__main_txtaddcode.Text != "") {
+__main_tblwea.AddRow(__main_txtaddloc.Text, 
+		__main_txtaddcode.Text);
 __main_reloadweathercombo();
 }
-((System.Windows.Forms.Control)(__main_txtaddloc)).Text = "";
-((System.Windows.Forms.Control)(__main_txtaddcode)).Text = "";
-((System.Windows.Forms.Control)(__main_txtaddloc)).Visible = bool.Parse( "false".ToLower(cul));
-((System.Windows.Forms.Control)(__main_txtaddcode)).Visible = bool.Parse( "false".ToLower(cul));
-((System.Windows.Forms.Control)(__main_labloc)).Visible = bool.Parse( "false".ToLower(cul));
-((System.Windows.Forms.Control)(__main_labcode)).Visible = bool.Parse( "false".ToLower(cul));
-((System.Windows.Forms.Control)(__main_buttweadone)).Enabled = bool.Parse( "false".ToLower(cul));
+__main_txtaddloc.Text = "";
+__main_txtaddcode.Text = "";
+__main_txtaddloc.Visible = bool.Parse( "false".ToLower(cul));
+__main_txtaddcode.Visible = bool.Parse( "false".ToLower(cul));
+__main_labloc.Visible = bool.Parse( "false".ToLower(cul));
+__main_labcode.Visible = bool.Parse( "false".ToLower(cul));
+__main_buttweadone.Enabled = bool.Parse( "false".ToLower(cul));
 return "";
 } catch (Exception __catchVar0) {
 ShowError(__catchVar0, "__main_buttweadone_click");
@@ -376,12 +375,12 @@ string var__main_x = "";
 
 try {
 if (var__main_english.ToLower(cul) == "true") {
-var__main_x = "Temperature in " + "°".ToString(cul) + "F\r\n";
+var__main_x = "Temperature in " + "°" + "F\r\n";
 var__main_x = (var__main_x + "Wind in mph\r\n");
 var__main_x = (var__main_x + "Humidity in %RH\r\n");
 var__main_x = (var__main_x + "Pressure in inches\r\n");
 } else {
-var__main_x = "Temperature in " + "°".ToString(cul) + "C\r\n";
+var__main_x = "Temperature in " + "°" + "C\r\n";
 var__main_x = (var__main_x + "Wind in km/h\r\n");
 var__main_x = (var__main_x + "Humidity in %RH\r\n");
 var__main_x = (var__main_x + "Pressure in hPa\r\n");
@@ -397,11 +396,11 @@ return "";}
 private string __main_mnufind_click()
 {
 try {
-((System.Windows.Forms.Control)(__main_txtlat)).Text = var__main_lat;
-((System.Windows.Forms.Control)(__main_txtlon)).Text = var__main_lon;
-((System.Windows.Forms.Control)(__main_panfind)).Left = 35;
-((System.Windows.Forms.Control)(__main_panfind)).Top = 35;
-((System.Windows.Forms.Control)(__main_panfind)).Visible = bool.Parse( "true".ToLower(cul));
+__main_txtlat.Text = var__main_lat;
+__main_txtlon.Text = var__main_lon;
+__main_panfind.Left = 35;
+__main_panfind.Top = 35;
+__main_panfind.Visible = bool.Parse( "true".ToLower(cul));
 return "";
 } catch (Exception __catchVar0) {
 ShowError(__catchVar0, "__main_mnufind_click");
@@ -441,9 +440,9 @@ try {
 // The satellite image is shown only when its file exists in b4pdir. Otherwise the click does
 // nothing.
 if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "satellite.gif"))
-		.ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+		.ToString(cul).ToLower(cul) == "true") {
 __main_imgsatellite.MyBitmap = Other.GetBitmapFromString("satellite.gif");
-((System.Windows.Forms.Control)(__main_imgsatellite)).Visible = 
+__main_imgsatellite.Visible = 
 																		bool.Parse( "true".ToLower(cul));
 }
 return "";

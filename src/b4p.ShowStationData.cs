@@ -66,7 +66,7 @@ public partial class b4p
 				}
 				windDir = var__main_d[7,1];
 				windDeg = __main_getwinddirdeg(windDir ?? "");
-				if (((!(var__main_clock.ToLower(cul) == "true"))).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+				if (((!(var__main_clock.ToLower(cul) == "true"))).ToString(cul).ToLower(cul) == "true")
 				{
 					// __main_getwinddirdeg returns -999 when it has no direction. In that case no
 					// compass needle is drawn.
@@ -203,7 +203,7 @@ public partial class b4p
 			{
 				// Wraps x into the range [0, var__main_pi2). For example, with pi2 = 6.283, x = -1
 				// gives -1 - (-1 * 6.283) = 5.283.
-				return ((ParseOrZero(var__main_x)) - (Math.Floor((Double)((ParseOrZero(var__main_x)) / (ParseOrZero(var__main_pi2))))) * (ParseOrZero(var__main_pi2))).ToString(cul);
+				return ((ParseOrZero(var__main_x)) - (Math.Floor((ParseOrZero(var__main_x)) / (ParseOrZero(var__main_pi2)))) * (ParseOrZero(var__main_pi2))).ToString(cul);
 			}
 			catch(Exception ex) 
 			{
@@ -294,8 +294,8 @@ public partial class b4p
 					{
 						err__main_parseforecast = 0;
 						// The key is freed before Close, which can fail again on a full disk.
-						IStream c1 = (IStream)htStreams[(object)"_main_c1"];
-						htStreams.Remove((object)"_main_c1");
+						IStream c1 = (IStream)htStreams["_main_c1"];
+						htStreams.Remove("_main_c1");
 						if (c1 != null) c1.Close();
 						MessageBox.Show("Could not retrieve forecast data.", " Tenki", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 						return "";
@@ -330,11 +330,11 @@ public partial class b4p
 				}
 				// Hashtable.Add throws if "_main_c1" is already present. The catch would then
 				// retry.
-				htStreams.Add((object)"_main_c1", new CStreamWriter(Path.Combine(b4pdir,"forecast.htm"),false,Encoding.UTF8));
-				((StreamWriter)htStreams[(object)"_main_c1"]).WriteLine(html);
-				if (htStreams.Contains((object)"_main_c1"))
+				htStreams.Add("_main_c1", new CStreamWriter(Path.Combine(b4pdir,"forecast.htm"),false,Encoding.UTF8));
+				((StreamWriter)htStreams["_main_c1"]).WriteLine(html);
+				if (htStreams.Contains("_main_c1"))
 				{
-					((IStream)htStreams[(object)"_main_c1"]).Close();htStreams.Remove((object)"_main_c1"); System.GC.Collect();
+					((IStream)htStreams["_main_c1"]).Close();htStreams.Remove("_main_c1"); System.GC.Collect();
 				}
 				return "";
 			}
@@ -476,7 +476,7 @@ public partial class b4p
 				counter = Double.Parse(index,cul);
 				while (counter <= last)
 				{
-					__main_cmbweather.Items.Add((object)(string)__main_tblwea.GetCell(__main_tblwea.TableStyles[0].GridColumnStyles[0].MappingName,(int)(ParseOrZero(index)),true));
+					__main_cmbweather.Items.Add((string)__main_tblwea.GetCell(__main_tblwea.TableStyles[0].GridColumnStyles[0].MappingName,(int)(ParseOrZero(index)),true));
 					counter = counter + 1;
 					index = counter.ToString(cul);
 				}
@@ -498,7 +498,7 @@ public partial class b4p
 			{
 				// Random.Next excludes its upper bound, so any existing item can be picked. An
 				// empty list yields index 0, and setting that throws.
-				__main_cmbweather.SelectedIndex = (System.Int32)(rnd.Next(0,(System.Int32)(__main_cmbweather.Items.Count)));
+				__main_cmbweather.SelectedIndex = rnd.Next(0,__main_cmbweather.Items.Count);
 				return "";
 			}
 			catch(Exception ex) 
