@@ -71,10 +71,6 @@ namespace Telnorel
         private string __main_saveinifile()
         {
             //---------------------------------------------
-            string var__main_t1 = "";
-            //---------------------------------------------
-            string var__main_t2 = "";
-            //---------------------------------------------
             string var__main_t = "";
             //---------------------------------------------
             double var__main_i, var__main_f, var__main_j, var__main_l;
@@ -124,10 +120,8 @@ namespace Telnorel
                 // lines to keep each pair aligned.
                 while (var__main_f <= var__main_l)
                 {
-                    var__main_t1 = var__main_d[(int)(var__main_t == "" ? 0 : double.Parse(var__main_t, cul)), 0];
-                    ((System.IO.StreamWriter)htStreams["_main_x2"]).WriteLine(var__main_t1 == null ? "" : var__main_t1);
-                    var__main_t2 = var__main_d[(int)(var__main_t == "" ? 0 : double.Parse(var__main_t, cul)), 1];
-                    ((System.IO.StreamWriter)htStreams["_main_x2"]).WriteLine(var__main_t2 == null ? "" : var__main_t2);
+                    ((System.IO.StreamWriter)htStreams["_main_x2"]).WriteLine(var__main_d[(int)(var__main_t == "" ? 0 : double.Parse(var__main_t, cul)), 0] ?? "");
+                    ((System.IO.StreamWriter)htStreams["_main_x2"]).WriteLine(var__main_d[(int)(var__main_t == "" ? 0 : double.Parse(var__main_t, cul)), 1] ?? "");
                     var__main_t = (var__main_f = var__main_f + 1).ToString(cul);
                 }
                 if (htStreams.Contains("_main_x2"))
@@ -259,8 +253,6 @@ namespace Telnorel
             //---------------------------------------------
             double var__main_j, var__main_l;
             //---------------------------------------------
-            System.Drawing.Color var__main_f;
-            //---------------------------------------------
             try
             {
                 // Each helper object is removed from and re-added to htControls under its own
@@ -385,9 +377,8 @@ namespace Telnorel
                     __main_cmbweather.SelectedIndex = 0;
                     __main_panwealoc.Visible = bool.Parse("true".ToLower(cul));
                 }
-                var__main_f = System.Drawing.Color.FromArgb(-16777216);
-                transColor = var__main_f;
-                foreBrush.Color = var__main_f;
+                transColor = System.Drawing.Color.FromArgb(-16777216);
+                foreBrush.Color = transColor;
                 __main_frmworld.ForeLayer = bool.Parse("true".ToLower(cul));
                 __main_frmscales.ForeLayer = bool.Parse("true".ToLower(cul));
                 // This becomes "ddd, MMMM dd, yyyy". Lower-casing first and then upper-casing
@@ -502,17 +493,7 @@ namespace Telnorel
         private string __main_mnuminimize_click()
         {
             //---------------------------------------------
-            string var__main_a = "";
-            //---------------------------------------------
-            string var__main_w = "";
-            //---------------------------------------------
-            string var__main_c = "";
-            //---------------------------------------------
-            string var__main_sunset = "";
-            //---------------------------------------------
             string var__main_html = "";
-            //---------------------------------------------
-            string var__main_moonset = "";
             //---------------------------------------------
             try
             {
@@ -521,14 +502,14 @@ namespace Telnorel
                 var__main_html = var__main_html + "<b>" + __main_labtop.Text.Replace("\r\n", "<br />") + "</b></td>";
                 // Rows 17 to 20, column 1, of the data array hold the four rise and set times that
                 // are read here. Null cells are shown as empty text.
-                var__main_html = var__main_html + "<td><font size='-1'>Sunrise: " + ((var__main_a = var__main_d[17, 1]) == null ? "" : var__main_a) + "<br />Sunset: " + ((var__main_w = var__main_d[18, 1]) == null ? "" : var__main_w) + "<br />Moon rise: " + ((var__main_moonset = var__main_d[19, 1]) == null ? "" : var__main_moonset) + "<br>Moon set: " + ((var__main_c = var__main_d[20, 1]) == null ? "" : var__main_c) + "</font></td></table><hr noshade='noshade' size='1' /><font size='-1'>";
+                var__main_html = var__main_html + "<td><font size='-1'>Sunrise: " + (var__main_d[17, 1] ?? "") + "<br />Sunset: " + (var__main_d[18, 1] ?? "") + "<br />Moon rise: " + (var__main_d[19, 1] ?? "") + "<br>Moon set: " + (var__main_d[20, 1] ?? "") + "</font></td></table><hr noshade='noshade' size='1' /><font size='-1'>";
                 var__main_html = var__main_html + __main_labdetail.Text.Replace("\r\n", "<br />");
                 // These replacements fold the UV and wind lines onto the previous line to shorten
                 // the notification text.
                 var__main_html = var__main_html.Replace("<br />UV", ", UV");
                 var__main_html = var__main_html.Replace("<br />Wind:", ", Wind:");
                 var__main_html = var__main_html + "</font></body></html>";
-                __main_notifier.Caption = ((var__main_sunset = var__main_d[0, 1]) == null ? "" : var__main_sunset);
+                __main_notifier.Caption = var__main_d[0, 1] ?? "";
                 __main_notifier.Text = var__main_html;
                 // The notification shows for 60, in the units that InitialDuration uses. Showing
                 // the Today screen then hides the app while the ticker timer runs.

@@ -258,8 +258,6 @@ public partial class b4p
 		private string __main_getdetail(string var__main_p, string var__main_t1, string var__main_t2)
 		{
 			string tagLength = "";
-			string var__main_r1 = "";
-			string var__main_r2 = "";
 			try
 			{
 				tagLength = var__main_t1.Length.ToString(cul);
