@@ -669,7 +669,7 @@ namespace Telnorel
         }
         private string __main_onlineip()
         {
-            int var___debug = 0;
+            int __main_stage = 0;
             try
             {
                 if (err__main_onlineip > 0 && err__main_onlineip == 1)
@@ -680,7 +680,7 @@ namespace Telnorel
                 {
                     System.Windows.Forms.Cursor.Current = bool.Parse("true".ToLower(cul)) ? System.Windows.Forms.Cursors.WaitCursor : System.Windows.Forms.Cursors.Default;
                     System.Windows.Forms.Application.DoEvents();
-                    var___debug = 1;
+                    __main_stage = 1;
                     htControls.Remove("__main_response");
                     __main_response = new HTTP.WebResponse();
                     htControls.Add("__main_response", __main_response);
@@ -710,13 +710,13 @@ namespace Telnorel
             }
             catch (Exception ex)
             {
-                // var___debug is only nonzero once the request objects are being built. Earlier
+                // __main_stage is only nonzero once the request objects are being built. Earlier
                 // failures go to ShowError, and later ones retry through a single recursive call
                 // that ends in the offline branch.
-                if (var___debug > 0)
+                if (__main_stage > 0)
                 {
                     lastError = ex;
-                    err__main_onlineip = var___debug;
+                    err__main_onlineip = __main_stage;
                     localVars = new string[] { };
                     // The recursion is bounded: err__main_onlineip is now 1, so the nested call
                     // takes the first branch and returns without another request.

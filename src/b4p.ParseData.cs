@@ -255,7 +255,7 @@ namespace Telnorel
 			string forecastTable = "";
 			string humidityLow = "";
 			string humidityHigh = "";
-			int stage = 0;
+			int __main_stage = 0;
 			try
 			{
 				// Re-entry from the catch block. The saved locals are restored in the reverse
@@ -283,7 +283,7 @@ namespace Telnorel
 
 				// Set only after the retry check, so a failure inside the re-entry block itself
 				// has stage 0 and goes to ShowError rather than recursing again.
-				stage = 1;
+				__main_stage = 1;
 				// Hashtable.Add throws on a duplicate key, so the old entry is removed before the
 				// new request is stored.
 				htControls.Remove("__main_request");
@@ -471,10 +471,10 @@ namespace Telnorel
 			{
 				// Failures before stage 1 are reported directly. Later failures save the locals
 				// and call this method again with err__main_parsedata set to the stage.
-				if ((stage > 0))
+				if ((__main_stage > 0))
 				{
 					lastError = error;
-					err__main_parsedata = stage;
+					err__main_parsedata = __main_stage;
 					localVars = new string[] {latitude, uvIndex, longitude, section, forecastTable, humidityLow, humidityHigh};
 					return __main_parsedata();
 				}

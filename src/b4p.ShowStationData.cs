@@ -279,7 +279,7 @@ public partial class b4p
 		}
 		private string __main_parseforecast(string var__main_p)
 		{
-				string html =""; System.Int32 retry = 0;
+				string html =""; int __main_stage = 0;
 			try
 			{
 				// When this method runs again after an exception, err flag 1 shows one message and
@@ -301,7 +301,7 @@ public partial class b4p
 				}
 				// Set only after the error check, so an exception during the earlier steps isn't
 				// retried.
-				retry = 1;
+				__main_stage = 1;
 				// Rewrites the downloaded fragment for the small screen: bold spans become b tags,
 				// rows are top-aligned, and High/Low start on new lines.
 				var__main_p = var__main_p.Replace("<span class=" + ('\"').ToString(cul) + "b" + ('\"').ToString(cul) + ">","<b>");
@@ -338,10 +338,10 @@ public partial class b4p
 			}
 			catch(Exception ex)
 			{
-				if (retry > 0)
+				if (__main_stage > 0)
 				{
 					lastError = ex;
-					err__main_parseforecast = retry;
+					err__main_parseforecast = __main_stage;
 					localVars = new string[] { html };
 					return __main_parseforecast(var__main_p);
 				}
