@@ -35,7 +35,7 @@ namespace Telnorel
 			
 			htSubs.Add("__main_buttweadelete_click", new del0(__main_buttweadelete_click));
 			
-			// Mouse-down handlers on the forms take two arguments, presumably the coordinates, so
+			// Mouse-down handlers on the forms take two arguments, the x and y of the tap, so
 			// they are registered with del2.
 			htSubs.Add("__main_frmscales_mousedown", new del2(__main_frmscales_mousedown));
 			
@@ -220,7 +220,7 @@ namespace Telnorel
 			__main_imgbuttlon.Top = 255;
 			__main_imgbuttlon.Width = 55;
 			__main_imgbuttlon.Height = 14;
-			// The text starts empty and is presumably filled in after a tap on the map. The field
+			// The text starts empty and frmworld_mousedown fills it in after a tap on the map. The field
 			// is disabled so it works only as a display.
 			__main_imgbuttlon.Text = "";
 			__main_imgbuttlon.BackColor = Color.FromArgb(-2830136);
@@ -1423,7 +1423,7 @@ namespace Telnorel
 			__main_imgbuttconnect.imageMode = "cCenterImage" ;
 			__main_imgbuttconnect.Transparent = true;
 			__main_imgbuttconnect.Enabled = true;
-			// The connect icon starts hidden and is presumably shown only when it is relevant.
+			// The connect icon starts hidden; parsedata shows it once a station page has loaded.
 			__main_imgbuttconnect.Visible = false;
 			__main_imgbuttconnect.MyBitmap = Other.GetBitmapFromResource("b4p.connect.gif" );
 			__main_imgbuttconnect.Font = new Font(__main_imgbuttconnect.Font.Name, 9, __main_imgbuttconnect.Font.Style);
@@ -1833,8 +1833,8 @@ namespace Telnorel
 			__main_txtaddloc.BackColor = Color.FromArgb(-1);
 			__main_txtaddloc.ForeColor = Color.FromArgb(-16777216);
 			__main_txtaddloc.Enabled = true;
-			// The location and code inputs, with their labels, start hidden. They are presumably
-			// revealed by the Add button.
+			// The location and code inputs, with their labels, start hidden. The Add button
+			// (buttweaadd_click) shows them.
 			__main_txtaddloc.Visible = false;
 			__main_txtaddloc.Font = new Font(__main_txtaddloc.Font.Name, 9, __main_txtaddloc.Font.Style);
 			__main_txtaddloc.multiline = false;

@@ -23,16 +23,16 @@ namespace Telnorel
 			// 0.00074074 gives 0, and 36525 days later gives 1.
 			__main_centuries = ((Convert.ToDouble(var__main_jd == "" ? "0" : var__main_jd, cul) - 2451545 + 0.00074074) / 36525).ToString(cul);
 			// Mean longitude of the sun, divided by var__main_rad. The result is stored in
-			// var__main_l_sun and then corrected on line 30.
+			// var__main_l_sun and then corrected at the end of this sub.
 			var__main_l_sun = ((280.46645 + 36000.76983 * Convert.ToDouble(__main_centuries == "" ? "0" : __main_centuries, cul) + 0.0003032 * (Convert.ToDouble(__main_centuries == "" ? "0" : __main_centuries, cul) * new DDouble(2))) / Convert.ToDouble(var__main_rad == "" ? "0" : var__main_rad, cul)).ToString(cul);
-			// Mean anomaly, scaled by var__main_rad like the longitude so that Math.Sin on line 29
-			// receives it in the same unit.
+			// Mean anomaly, scaled by var__main_rad like the longitude so that Math.Sin in the
+			// equation of center receives it in the same unit.
 			__main_anomaly = ((357.5291 + 35999.0503 * Convert.ToDouble(__main_centuries == "" ? "0" : __main_centuries, cul) - 0.0001559 * (Convert.ToDouble(__main_centuries == "" ? "0" : __main_centuries, cul) * new DDouble(2)) - 0.00000048 * (Convert.ToDouble(__main_centuries == "" ? "0" : __main_centuries, cul) * new DDouble(3))) / Convert.ToDouble(var__main_rad == "" ? "0" : var__main_rad, cul)).ToString(cul);
 			// Equation of center: a sum of sin(M), sin(2M) and sin(3M) terms, again divided by
 			// var__main_rad.
 			__main_center = (((1.9146 - 0.004817 * Convert.ToDouble(__main_centuries == "" ? "0" : __main_centuries, cul) - 0.000014 * (Convert.ToDouble(__main_centuries == "" ? "0" : __main_centuries, cul) * new DDouble(2))) * Math.Sin(Convert.ToDouble(__main_anomaly == "" ? "0" : __main_anomaly, cul)) + (0.019993 - 0.000101 * Convert.ToDouble(__main_centuries == "" ? "0" : __main_centuries, cul)) * Math.Sin(2 * Convert.ToDouble(__main_anomaly == "" ? "0" : __main_anomaly, cul)) + 0.00029 * Math.Sin(3 * Convert.ToDouble(__main_anomaly == "" ? "0" : __main_anomaly, cul))) / Convert.ToDouble(var__main_rad == "" ? "0" : var__main_rad, cul)).ToString(cul);
 			// True longitude is the mean longitude plus the equation of center. This only holds
-			// once lines 27 and 29 have both run.
+			// once both have been computed above.
 			var__main_l_sun = (Convert.ToDouble(var__main_l_sun == "" ? "0" : var__main_l_sun, cul) + Convert.ToDouble(__main_center == "" ? "0" : __main_center, cul)).ToString(cul);
 			return "";
 			#endregion
@@ -252,7 +252,7 @@ namespace Telnorel
 			{
 				htStreams.Add("_main_c2", new CStreamReader(Path.Combine(b4pdir, "lastdata.txt"), System.Text.Encoding.UTF8));
 				// lastdata.txt holds 27 key/value pairs, each on two lines, filling rows 0 to 26
-				// of var__main_d. Lines 92 and 96 read rows 24 and 23 of this table.
+				// of var__main_d. timerobs_tick reads rows 24 and 23 of this table.
 				__main_row = "0";
 				__main_last = 26;
 				__main_counter = Convert.ToDouble(__main_row == "" ? "0" : __main_row, cul);
@@ -317,7 +317,7 @@ namespace Telnorel
 			{
 			#region __main_gettimezone
 			// timeFormat is shared state. It is switched to "zzz" only for this call and restored
-			// to "HH:mm:ss" on line 284, so other users of the field keep the clock format.
+			// to "HH:mm:ss" below, so other users of the field keep the clock format.
 			timeFormat = "zzz".Replace("M", "m").Replace("S", "s").Replace("T", "t");
 			// For example, an offset of +09:00 becomes "+09.00".
 			__main_zone = new DateTime(DateTime.Now.Ticks).ToString(timeFormat, cul).Replace(":", ".");
