@@ -70,11 +70,8 @@ namespace Telnorel
         }
         private string __main_saveinifile()
         {
-            //---------------------------------------------
             string var__main_t = "";
-            //---------------------------------------------
             double var__main_i, var__main_f, var__main_j, var__main_l;
-            //---------------------------------------------
             try
             {
                 // The line order below is the file format that __main_loadinifile reads back.
@@ -212,9 +209,7 @@ namespace Telnorel
         }
         private string __main_exitprogram()
         {
-            //---------------------------------------------
             string var__main_f = "";
-            //---------------------------------------------
             try
             {
                 var__main_f = ((int)System.Windows.Forms.MessageBox.Show("Sure to close Tenki?", " Confirmation", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
@@ -248,11 +243,8 @@ namespace Telnorel
         }
         private string __main_app_start()
         {
-            //---------------------------------------------
             string var__main_i = "";
-            //---------------------------------------------
             double var__main_j, var__main_l;
-            //---------------------------------------------
             try
             {
                 // Each helper object is removed from and re-added to htControls under its own
@@ -492,9 +484,7 @@ namespace Telnorel
         }
         private string __main_mnuminimize_click()
         {
-            //---------------------------------------------
             string var__main_html = "";
-            //---------------------------------------------
             try
             {
                 var__main_html = var__main_html + "<html><body>";
@@ -543,13 +533,9 @@ namespace Telnorel
         }
         private string __main_loaddigitalfont()
         {
-            //---------------------------------------------
             string var__main_t = "";
-            //---------------------------------------------
             string var__main_t1 = "";
-            //---------------------------------------------
             double var__main_i, var__main_f, var__main_j, var__main_l, var__main_g, var__main_h;
-            //---------------------------------------------
             try
             {
                 var__main_digcolor[0] = "0";
@@ -751,9 +737,7 @@ namespace Telnorel
         }
         private string __main_getsection(string var__main_p, string var__main_t1, string var__main_t2)
         {
-            //---------------------------------------------
             string var__main_t = "";
-            //---------------------------------------------
             try
             {
                 var__main_t = var__main_t1.Length.ToString(cul);
