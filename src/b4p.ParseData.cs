@@ -6,8 +6,6 @@ using System.Text;
 using System.Data;
 using System.IO;
 using System.Net;
-using Other = Telnorel.Other;
-using Orientation = System.Windows.Forms.Orientation;
 
 namespace Telnorel
 {

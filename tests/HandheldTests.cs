@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ControlsExDevice;
 using Xunit;
 
-// The handheld's jobs: cPPC is set to "true" and __main_app_start runs again, as its comments allow.
+// The handheld-only features: cPPC is set to "true" and __main_app_start runs again, as its comments allow.
 public class HandheldTests
 {
 	static void Handheld(Run r)

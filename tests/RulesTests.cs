@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-// The rules and error paths the jobs rest on.
+// The rules and error paths the features rest on.
 public class RulesTests
 {
 	[Fact]
