@@ -367,8 +367,8 @@ public partial class b4p
 		{
 			try
 			{
-				// Stores a fixed factor for the lightning timer and records the start time in
-				// ticks.
+				// Stores the speed of sound in metres per millisecond for the lightning timer and
+				// records the start time in ticks.
 				var__main_sos = "0.33074";
 				__main_buttlightstart.Enabled = Boolean.Parse("false".ToLower(cul));
 				__main_buttlightstop.Enabled = Boolean.Parse("true".ToLower(cul));
